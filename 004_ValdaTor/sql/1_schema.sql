@@ -1,0 +1,66 @@
+-- dbtax.db: the tables and columns that the program reads and writes.
+CREATE TABLE eti_form_def (
+    form_id      INTEGER PRIMARY KEY,
+    fiscal_year  INTEGER NOT NULL,
+    form_code    VARCHAR(20) NOT NULL UNIQUE,
+    form_name    VARCHAR(100),
+    internal_id  INTEGER NOT NULL DEFAULT 0,
+    form_title   VARCHAR(200),
+    cat_id       INTEGER NOT NULL,
+    form_comment TEXT
+);
+CREATE TABLE eti_form_item (
+    item_id              INTEGER PRIMARY KEY,
+    item_number          VARCHAR(20)  NOT NULL DEFAULT '',
+    form_id              INTEGER      NOT NULL,
+    item_desc            CHAR(255)    NOT NULL DEFAULT '',
+    desc_form_col        INTEGER      NOT NULL DEFAULT 0,
+    desc_form_row        INTEGER      NOT NULL DEFAULT 0,
+    desc_form_sub_col    INTEGER      NULL,
+    desc_form_sub_header VARCHAR(100) NULL,
+    item_data_type       VARCHAR(20)  NOT NULL DEFAULT '',
+    value_flag           BIT          NOT NULL DEFAULT 0,
+    value_form_col       INTEGER      NOT NULL DEFAULT 0,
+    value_form_row       INTEGER      NOT NULL DEFAULT 0,
+    input_flag           BIT          NOT NULL DEFAULT 0,
+    equation_falg        BIT          NOT NULL DEFAULT 0
+);
+CREATE INDEX ix_eti_form_item_form ON eti_form_item(form_id);
+CREATE TABLE eti_form_instruction (
+    instruction_id   INTEGER PRIMARY KEY,
+    item_id          INTEGER NOT NULL,
+    instruction_desc TEXT,
+    province_id      INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE eti_user_dataset (
+    dataset_id    INTEGER PRIMARY KEY,
+    fiscal_year   INTEGER NOT NULL,
+    tax_number    VARCHAR(50),
+    tax_id        VARCHAR(50),
+    taxpayer_name VARCHAR(200)
+);
+CREATE TABLE eti_user_data_entry (
+    entry_id      INTEGER PRIMARY KEY,
+    dataset_id    INTEGER NOT NULL,
+    item_id       INTEGER NOT NULL,
+    item_value    TEXT,
+    retrieve_type INTEGER NOT NULL DEFAULT 1
+);
+CREATE INDEX ix_eti_user_data_entry_key ON eti_user_data_entry(dataset_id, item_id, retrieve_type);
+CREATE TABLE eti_user_data_entry_sup (
+    entry_id       INTEGER PRIMARY KEY,
+    dataset_id     INTEGER NOT NULL,
+    item_id        INTEGER NOT NULL,
+    form_id        INTEGER NOT NULL,
+    column_id      INTEGER NOT NULL,
+    row_id         INTEGER NOT NULL,
+    entry_value    TEXT,
+    retrieval_type INTEGER NOT NULL DEFAULT 1
+);
+CREATE TABLE eti_data_assist (
+    id         INTEGER PRIMARY KEY,
+    dataset_id INTEGER NOT NULL,
+    no         VARCHAR(20),
+    project    VARCHAR(200),
+    accrual    NUMERIC
+);
