@@ -153,6 +153,8 @@ namespace DevExpress.XtraBars.Docking2010
     {
         static readonly ConditionalWeakTable<ContainerControl, DocumentManager> ByContainer = new ConditionalWeakTable<ContainerControl, DocumentManager>();
         ContainerControl container;
+        BaseView view;
+        bool waiting;
         internal Panel Host;
 
         public DocumentManager(IContainer container) { container?.Add(this); }
@@ -162,19 +164,29 @@ namespace DevExpress.XtraBars.Docking2010
             get => container;
             set { container = value; if (value != null) { ByContainer.Remove(value); ByContainer.Add(value, this); } }
         }
-        public BaseView View { get; set; }
+        public BaseView View
+        {
+            get => view;
+            set { view = value; if (value != null) value.Manager = this; }
+        }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 
         public void BeginInit() { }
         public void EndInit() => Wire(container);
 
         /// <summary>
-        /// Once both managers of a container are set up: one host panel fills the container in front,
-        /// and every panel named by a document of the view is parented into it (once) with Dock=Fill.
+        /// Once both managers of a container are set up and the container has a parent (the panels'
+        /// SizeChanged handlers read it): one host panel fills the container in front, and every panel
+        /// named by a document of the view is parented into it (once) with Dock=Fill.
         /// </summary>
         internal static void Wire(ContainerControl c)
         {
             if (c == null || !ByContainer.TryGetValue(c, out var dm) || !DockManager.ByForm.TryGetValue(c, out var dock) || dm.View == null) return;
+            if (c.Parent == null)
+            {
+                if (!dm.waiting) { dm.waiting = true; c.ParentChanged += (s, e) => Wire(c); }
+                return;
+            }
             if (dm.Host == null)
             {
                 dm.Host = new Panel { Dock = DockStyle.Fill, Padding = new System.Windows.Forms.Padding(3) };
@@ -182,12 +194,16 @@ namespace DevExpress.XtraBars.Docking2010
                 c.Controls.Add(dm.Host);
                 dm.Host.BringToFront();
             }
-            dm.View.Manager = dm;
+            bool first = dm.Host.Controls.Count == 0;
             foreach (var d in dm.View.Documents)
             {
                 var p = dock.RootPanels.FirstOrDefault(x => x.Name == d.ControlName);
                 if (p != null && p.Parent != dm.Host) dm.Host.Controls.Add(p);
             }
+            // As in a tab group, only the group's first document is shown at first.
+            var active = (dm.View as Views.Tabbed.TabbedView)?.DocumentGroups.FirstOrDefault()?.Items.FirstOrDefault();
+            if (first && active != null)
+                foreach (Control p in dm.Host.Controls) p.Visible = p.Name == active.ControlName;
         }
     }
 }
@@ -203,6 +219,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         /// <summary>Brings the document hosting control to the front and shows it.</summary>
         public void ActivateDocument(Control control)
         {
+            if (Manager?.Host == null) DocumentManager.Wire(Manager?.ContainerControl);
             if (Manager?.Host == null || control.Parent != Manager.Host) return;
             control.Visible = true;
             control.BringToFront();

@@ -211,8 +211,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int w = TextRenderer.MeasureText(c.HeaderText ?? "", hf).Width + 20;
                 for (int h = 0; h < RowCount; h++)
                     w = Math.Max(w, TextRenderer.MeasureText(gc.DisplayFormat.Format(GetRowCellValue(h, gc)), grid.Font).Width + 10);
-                c.Width = w;
+                c.FillWeight = c.Width = w;
             }
+            FitColumns();
         }
 
         public void CloseEditor() => grid?.EndEdit();
@@ -237,10 +238,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomDrawEmptyForeground?.Invoke(this, new CustomDrawEventArgs(e.Graphics,
                     new Rectangle(0, top, grid.ClientSize.Width, grid.ClientSize.Height - top)));
             };
+            grid.SizeChanged += (s, e) => FitColumns();
             Apply();
         }
 
         public override void EndInit() => Apply();
+
+        /// <summary>As with ColumnAutoWidth, the columns share the view's width in proportion to their widths.</summary>
+        void FitColumns()
+        {
+            float total = grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.FillWeight);
+            bool vscroll = grid.ColumnHeadersHeight + grid.Rows.Count * grid.RowTemplate.Height > grid.ClientSize.Height;
+            int width = grid.ClientSize.Width - (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - (vscroll ? SystemInformation.VerticalScrollBarWidth : 0) - 2;
+            if (total <= 0 || width <= 0) return;
+            foreach (DataGridViewColumn c in grid.Columns) c.Width = Math.Max(20, (int)(c.FillWeight * width / total));
+        }
 
         /// <summary>Shows table; with no columns defined, one visible column per data column is made first.</summary>
         internal void Bind(DataTable table)
@@ -250,16 +262,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, Visible = true, VisibleIndex = Columns.Count });
             rows = table == null ? null : new DataView(table);
             focusedRow = 0;
-            BuildColumns();
+            if (Columns.Any(c => c.View != this)) BuildColumns();
             if (grid != null) grid.DataSource = rows;
             foreach (var c in Columns) if (c.SortOrder != Data.ColumnSortOrder.None) Sort(c);
         }
 
         void BuildColumns()
         {
+            if (grid == null) return;
             foreach (var c in Columns) { c.View = this; c.Column = null; }
             focusedColumn = null;
-            if (grid == null) return;
             grid.Columns.Clear();
             foreach (var gc in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex))
             {
@@ -270,7 +282,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ReadOnly = !gc.OptionsColumn.AllowEdit || gc.ColumnEdit != null,
                     SortMode = gc.OptionsColumn.AllowSort == DefaultBoolean.False ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic
                 };
-                if (gc.Width > 0) col.Width = gc.Width;
+                col.Width = gc.Width > 0 ? gc.Width : 75;
+                col.FillWeight = col.Width;
                 if (gc.AppearanceHeader.Font != null) col.HeaderCell.Style.Font = gc.AppearanceHeader.Font;
                 if (gc.AppearanceHeader.Alignment != null) col.HeaderCell.Style.Alignment = gc.AppearanceHeader.Alignment.Value;
                 if (gc.AppearanceCell.Alignment != null) col.DefaultCellStyle.Alignment = gc.AppearanceCell.Alignment.Value;
@@ -278,6 +291,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 gc.Column = col;
                 if (focusedColumn == null) focusedColumn = gc;
             }
+            FitColumns();
             Apply();
         }
 
@@ -306,16 +320,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             var hs = grid.ColumnHeadersDefaultCellStyle;
             if (Appearance.HeaderPanel.Font != null) hs.Font = Appearance.HeaderPanel.Font;
             if (Appearance.HeaderPanel.Alignment != null) hs.Alignment = Appearance.HeaderPanel.Alignment.Value;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             if (OptionsView.ColumnHeaderAutoHeight == DefaultBoolean.True)
             {
                 hs.WrapMode = DataGridViewTriState.True;
-                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+                int h = 0;   // tall enough for the longest multi-line caption
+                foreach (DataGridViewColumn c in grid.Columns)
+                    h = Math.Max(h, TextRenderer.MeasureText(c.HeaderText ?? "", c.HeaderCell.Style.Font ?? hs.Font ?? grid.Font).Height);
+                grid.ColumnHeadersHeight = Math.Max(grid.ColumnHeadersHeight, h + 8);
             }
             else if (ColumnPanelRowHeight > 0)
-            {
-                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
                 grid.ColumnHeadersHeight = ColumnPanelRowHeight;
-            }
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
