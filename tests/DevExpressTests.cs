@@ -1,0 +1,226 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace ValdaTor.Tests
+{
+    /// <summary>
+    /// The DevExpress stand-in, driven the way the designer files set it up (Form_KMYE, FormUpload,
+    /// FormFillinUC), until those classes are in the build.
+    /// </summary>
+    public class DevExpressTests
+    {
+        static DataTable Table(string cols, params object[][] rows)
+        {
+            var dt = new DataTable();
+            foreach (var c in cols.Split(' ')) dt.Columns.Add(c.TrimEnd('#'), c.EndsWith("#") ? typeof(decimal) : typeof(string));
+            foreach (var r in rows) dt.Rows.Add(r);
+            return dt;
+        }
+
+        static (Form form, GridControl gc, GridView gv, DataGridView dgv) Grid(Action<GridView> setup = null)
+        {
+            var f = new Form { ClientSize = new Size(800, 300) };
+            var gc = new GridControl { Dock = DockStyle.Fill };
+            var gv = new GridView();
+            ((System.ComponentModel.ISupportInitialize)gc).BeginInit();
+            gc.MainView = gv;
+            gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gv });
+            gv.GridControl = gc;
+            setup?.Invoke(gv);
+            f.Controls.Add(gc);
+            ((System.ComponentModel.ISupportInitialize)gc).EndInit();
+            return (f, gc, gv, (DataGridView)gc.Controls[0]);
+        }
+
+        // Form_KMYE: one column per data column, sorted by the first, n2 on numbers only.
+        [Fact]
+        public void GridShowsTheBoundTableSortedAndFormatted()
+        {
+            var (f, gc, gv, dgv) = Grid(v => v.OptionsBehavior.Editable = false);
+            gc.DataSource = Table("code name amt#", new object[] { "1002", "bank", 1234.5m }, new object[] { "1001", "cash", 2m });
+            gv.Columns[0].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            foreach (var c in gv.Columns) { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
+            f.Show(); Application.DoEvents();
+            Assert.Equal(3, gv.Columns.Count);
+            Assert.Equal(2, gv.RowCount);
+            Assert.Equal("1001", gv.GetRowCellValue(0, gv.Columns[0]));
+            Assert.Equal("1002", dgv.Rows[1].Cells[0].FormattedValue);
+            Assert.Equal("1,234.50", dgv.Rows[1].Cells[2].FormattedValue);
+            Assert.Null(gv.GetRowCellValue(5, gv.Columns[0]));
+            f.Close();
+        }
+
+        [Fact]
+        public void EmptyGridRaisesCustomDrawEmptyForeground()
+        {
+            var (f, gc, gv, dgv) = Grid();
+            Rectangle bounds = Rectangle.Empty;
+            gv.CustomDrawEmptyForeground += (s, e) => bounds = e.Bounds;
+            gc.DataSource = Table("code name");
+            f.Show(); dgv.Refresh(); Application.DoEvents();
+            Assert.Equal(int.MinValue, gv.FocusedRowHandle);
+            Assert.True(bounds.Width > 0 && bounds.Height > 0);
+            f.Close();
+        }
+
+        // FormUpload: designer columns, a button editor in the unbound column; a click focuses the row.
+        [Fact]
+        public void CellButtonClickFocusesItsRowAndNamesTheButton()
+        {
+            var item = new RepositoryItemButtonEdit();
+            var buttons = new[] { "上传资料", "查看上传资料", "删除", "使用模板" }.Select(c => new EditorButton(ButtonPredefines.Glyph, c, -1, true, true, false,
+                ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, true));
+            item.Buttons.AddRange(buttons.ToArray());
+            var (f, gc, gv, dgv) = Grid(v => v.Columns.AddRange(new[] {
+                new GridColumn { FieldName = "file_name", Visible = true, VisibleIndex = 0 },
+                new GridColumn { Caption = "操作", ColumnEdit = item, Visible = true, VisibleIndex = 1 },
+                new GridColumn { FieldName = "id" } }));
+            gc.RepositoryItems.AddRange(new RepositoryItem[] { item });
+            var dt = Table("file_name id", new object[] { "a.xls", "7" }, new object[] { "b.xls", "8" });
+            gc.DataSource = dt;
+            item.Buttons[3].Visible = false;
+            int edits = 0;
+            gv.CustomRowCellEdit += (s, e) => edits++;
+            string got = null;
+            item.ButtonClick += (s, e) =>
+            {
+                got = e.Button.Caption + "/" + gv.GetDataRow(gv.FocusedRowHandle)["id"] + "/" + (s is ButtonEdit);
+                e.Button.Visible = false;
+                gc.DataSource = dt.Clone();
+                gv.CloseEditor();
+            };
+            f.Show(); Application.DoEvents();
+            Assert.Equal(2, dgv.Columns.Count);   // "id" is not shown
+
+            Rectangle r = dgv.GetCellDisplayRectangle(1, 1, false);   // the rightmost shown button of row 1
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] {
+                new DataGridViewCellMouseEventArgs(1, 1, r.Width - 5, r.Height / 2, new MouseEventArgs(MouseButtons.Left, 1, r.Right - 5, r.Y + r.Height / 2, 0)) });
+            Assert.Equal("删除/8/True", got);
+            Assert.True(item.Buttons[2].Visible);   // the change was made on the editor's copy
+            Assert.Equal(0, gv.RowCount);
+            Assert.True(edits > 0);
+            f.Close();
+        }
+
+        // FormFillinUC: guide column on the right, tabbed documents in the rest with a 3-px margin.
+        class FillinLike : UserControl
+        {
+            public DockPanel Guide = new DockPanel(), Tip = new DockPanel(), GridForm = new DockPanel(), FormList = new DockPanel();
+            public ControlContainer TipArea = new ControlContainer();
+            public DocumentManager Docs;
+
+            public FillinLike()
+            {
+                var components = new System.ComponentModel.Container();
+                Docs = new DocumentManager(components);
+                var view = new TabbedView(components);
+                var group = new DocumentGroup(components);
+                Document d1 = new Document(components) { ControlName = "GridForm" }, d2 = new Document(components) { ControlName = "FormList" };
+                var dock = new DockManager(components);
+                Docs.ContainerControl = this; Docs.View = view;
+                view.Documents.AddRange(new DevExpress.XtraBars.Docking2010.Views.BaseDocument[] { d2, d1 });
+                group.Items.AddRange(new[] { d1, d2 });
+                view.DocumentGroups.AddRange(new[] { group });
+                dock.Form = this;
+                dock.RootPanels.AddRange(new[] { Guide, GridForm, FormList });
+                Guide.Controls.Add(Tip);
+                Guide.Dock = DockingStyle.Right; Guide.Size = new Size(200, 598);
+                Tip.Controls.Add(TipArea); Tip.Dock = DockingStyle.Fill; Tip.Text = "填报提示";
+                GridForm.Name = "GridForm"; GridForm.DockedAsTabbedDocument = true; GridForm.Controls.Add(new ControlContainer());
+                FormList.Name = "FormList"; FormList.DockedAsTabbedDocument = true; FormList.Controls.Add(new ControlContainer());
+                Size = new Size(904, 598);
+                Controls.Add(new Panel { Dock = DockStyle.Fill });
+                Controls.Add(Guide);
+                ((System.ComponentModel.ISupportInitialize)Docs).EndInit();
+                ((System.ComponentModel.ISupportInitialize)dock).EndInit();
+            }
+        }
+
+        [Fact]
+        public void DockedPanelsAreLaidOutAsFormFillinUCExpects()
+        {
+            var uc = new FillinLike { Dock = DockStyle.Fill };
+            var f = new Form { AutoScaleMode = AutoScaleMode.None };
+            var host = new Panel { Size = new Size(904, 598) };
+            f.Controls.Add(host);
+            host.Controls.Add(uc);
+            var front = new UserControl { Size = new Size(300, 100) };
+            uc.FormList.Controls.Add(front);
+            f.Show(); Application.DoEvents();
+            Assert.True(uc.GridForm.Visible);   // the group's first document
+            Assert.Equal(uc.Parent.Width - uc.Guide.Width - 6, uc.GridForm.Width);
+            Assert.Equal(new Rectangle(4, 23, 192, 571), uc.TipArea.Bounds);
+
+            uc.FormList.Show(); uc.Docs.View.ActivateDocument(uc.FormList); uc.GridForm.Hide(); Application.DoEvents();
+            Assert.Equal(uc.FormList.Bounds, uc.GridForm.Bounds);
+            Assert.Same(front, uc.FormList.GetChildAtPoint(new Point(10, 10)));
+
+            uc.Guide.Visibility = DockVisibility.Hidden; Application.DoEvents();
+            Assert.Equal(uc.Width - 6, uc.FormList.Width);
+            f.Close();
+        }
+
+        [Fact]
+        public void MessageBoxReturnsTheAnswer()
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                var yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes");
+                if (yes != null) { t.Stop(); yes.PerformClick(); }
+            };
+            t.Start();
+            Assert.Equal(DialogResult.Yes, XtraMessageBox.Show("确定删除?", "提示", MessageBoxButtons.YesNo));
+        }
+
+        [Fact]
+        public void SplashScreenShowsAndClosesTheWaitForm()
+        {
+            var uc = new UserControl();
+            var m = new DevExpress.XtraSplashScreen.SplashScreenManager(uc, typeof(DevExpress.XtraWaitForm.WaitForm), true, true, typeof(UserControl));
+            m.ShowWaitForm();
+            m.SetWaitFormCaption("请稍候");
+            Assert.True(m.IsSplashFormVisible);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is DevExpress.XtraWaitForm.WaitForm && x.Visible);
+            m.CloseWaitForm();
+            m.CloseWaitForm();
+            Assert.False(m.IsSplashFormVisible);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x is DevExpress.XtraWaitForm.WaitForm);
+        }
+
+        // FormPreview/FormFillinUC: the grid panel scrolls; focusing its content does not move it.
+        [Fact]
+        public void ScrollableControlScrollsAndKeepsItsPlaceOnFocus()
+        {
+            var f = new Form { ClientSize = new Size(300, 300) };
+            var sc = new XtraScrollableControl { Dock = DockStyle.Fill, AlwaysScrollActiveControlIntoView = false };
+            var top = new TextBox { Location = new Point(0, 0) };
+            sc.Controls.Add(top);
+            sc.Controls.Add(new Panel { Location = new Point(0, 30), Size = new Size(600, 900) });
+            f.Controls.Add(sc);
+            f.Show(); Application.DoEvents();
+            sc.AutoScrollPosition = new Point(0, 400);
+            Assert.Equal(-400, sc.AutoScrollPosition.Y);
+            top.Focus(); Application.DoEvents();
+            Assert.Equal(-400, sc.AutoScrollPosition.Y);
+            sc.AutoScrollPosition = new Point(0, 0);
+            Assert.Equal(0, sc.AutoScrollPosition.Y);
+            f.Close();
+        }
+    }
+}
