@@ -363,6 +363,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (e.RowIndex == -1 && e.ColumnIndex >= 0 && e.CellStyle.Alignment != DataGridViewContentAlignment.MiddleLeft)
+            {   // headers drawn here so that their alignment and line breaks are kept
+                e.Paint(e.CellBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak |
+                    (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+                TextRenderer.DrawText(e.Graphics, e.Value as string, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, flags);
+                e.Handled = true;
+                return;
+            }
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn gc) || !(gc.ColumnEdit is RepositoryItemButtonEdit item)) return;
             e.PaintBackground(e.CellBounds, false);
             Font font = e.CellStyle.Font ?? grid.Font;
