@@ -64,3 +64,22 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- Supporting documents (FormSuoDeShui, FormUpload): the folders' required documents, and the files per dataset.
+CREATE TABLE eti_file_subcat (
+    folder_no    VARCHAR(20) NOT NULL,
+    folder_name  VARCHAR(100),
+    subcat_code  VARCHAR(100) NOT NULL,
+    model_status VARCHAR(1) NOT NULL DEFAULT '0'
+);
+CREATE TABLE eti_user_file (
+    id          INTEGER PRIMARY KEY,
+    dataset_id  INTEGER NOT NULL,
+    folder_no   VARCHAR(20) NOT NULL,
+    subcat_code VARCHAR(200),
+    file_desc   VARCHAR(200),
+    file_name   VARCHAR(200),
+    file_path   VARCHAR(400) NOT NULL DEFAULT '',
+    file_time   VARCHAR(30),
+    file_size   VARCHAR(20),
+    is_deleted  INTEGER NOT NULL DEFAULT 0
+);
