@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Drawing;
 
-using etiForm;
+using static ValdaTor.etiForm;
 
 namespace ValdaTor.Forms
 {
