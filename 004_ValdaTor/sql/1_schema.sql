@@ -64,3 +64,11 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- start (PanelDataImport): tax-risk rules run by EvalDecisionDAL.evalDecision; bit1-bit3 are the messages, "$" takes the months; form_code opens in FormPreview
+CREATE TABLE eti_eval_rule (
+    eval_id   INTEGER PRIMARY KEY,
+    form_code VARCHAR(20),
+    bit1      TEXT NOT NULL,
+    bit2      TEXT,
+    bit3      TEXT
+);
