@@ -83,3 +83,11 @@ CREATE TABLE eti_user_file (
     file_size   VARCHAR(20),
     is_deleted  INTEGER NOT NULL DEFAULT 0
 );
+-- start (PanelDataImport): tax-risk rules run by EvalDecisionDAL.evalDecision; bit1-bit3 are the messages, "$" takes the months; form_code opens in FormPreview
+CREATE TABLE eti_eval_rule (
+    eval_id   INTEGER PRIMARY KEY,
+    form_code VARCHAR(20),
+    bit1      TEXT NOT NULL,
+    bit2      TEXT,
+    bit3      TEXT
+);
