@@ -290,9 +290,9 @@ namespace BLL
         /// <returns>string</returns>
         public string ExcelCheck(string exlPath1, string exlpath2, string sqlitePath)
         {
-            // Console output is redirected to this file for the rest of the process and is not
-            // restored afterwards.
+            // Console output is redirected to this file; it is restored only on the success path.
             StreamWriter sw = new StreamWriter("D:\\temp\\Error.txt", false);
+            TextWriter console = Console.Out;
             Console.SetOut(sw);
             Console.WriteLine("错误信息的格式为：Excel表名-----错误行号：+ 错误列号------错误内容");
             //两个Excel文件
@@ -406,6 +406,7 @@ namespace BLL
                 // The writer is flushed and closed only on the success path; on "ERROR" it stays
                 // open as the console output.
                 sw.Flush();
+                Console.SetOut(console);
                 sw.Close();
                 return "检查完毕!";
             }

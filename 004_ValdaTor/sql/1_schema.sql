@@ -64,3 +64,20 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- export (Excel/XML): report categories (shared with the data model), the XML section map
+CREATE TABLE eti_form_category (
+    cat_id      INTEGER PRIMARY KEY,
+    cat_code    VARCHAR(20),
+    cat_name    VARCHAR(100) NOT NULL,
+    cat_order   INTEGER NOT NULL DEFAULT 0,
+    fiscal_year INTEGER NOT NULL DEFAULT 0,
+    form_desc   TEXT
+);
+CREATE TABLE eti_xml_column_map (
+    corres_cat_name VARCHAR(100) PRIMARY KEY,
+    column_list     TEXT NOT NULL,
+    form_code       VARCHAR(20) NOT NULL,
+    section_order   INTEGER NOT NULL,
+    row_from        INTEGER,
+    row_to          INTEGER
+);
