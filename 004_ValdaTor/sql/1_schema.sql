@@ -64,7 +64,6 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
-<<<<<<< HEAD
 -- Supporting documents (FormSuoDeShui, FormUpload): the folders' required documents, and the files per dataset.
 CREATE TABLE eti_file_subcat (
     folder_no    VARCHAR(20) NOT NULL,
@@ -91,7 +90,7 @@ CREATE TABLE eti_eval_rule (
     bit1      TEXT NOT NULL,
     bit2      TEXT,
     bit3      TEXT
-=======
+);
 -- export (Excel/XML): report categories (shared with the data model), the XML section map
 CREATE TABLE eti_form_category (
     cat_id      INTEGER PRIMARY KEY,
@@ -108,5 +107,4 @@ CREATE TABLE eti_xml_column_map (
     section_order   INTEGER NOT NULL,
     row_from        INTEGER,
     row_to          INTEGER
->>>>>>> main
 );
