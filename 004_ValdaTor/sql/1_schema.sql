@@ -64,3 +64,33 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- Data model (etiDataModel): form categories, form selection per dataset, memo rows, item guides.
+CREATE TABLE eti_form_category (
+    cat_id      INTEGER PRIMARY KEY,
+    cat_code    VARCHAR(20),
+    cat_name    VARCHAR(100) NOT NULL,
+    cat_order   INTEGER NOT NULL DEFAULT 0,
+    fiscal_year INTEGER NOT NULL
+);
+CREATE TABLE eti_user_form_valid (
+    dataset_id INTEGER NOT NULL,
+    form_id    INTEGER NOT NULL,
+    form_valid INTEGER NOT NULL
+);
+CREATE TABLE eti_user_item_memo (
+    memo_id    INTEGER PRIMARY KEY,
+    item_id    INTEGER NOT NULL,
+    dataset_id INTEGER NOT NULL,
+    data_type  INTEGER NOT NULL DEFAULT 1,
+    line_no    INTEGER NOT NULL DEFAULT 1,
+    book_date  VARCHAR(20),
+    pz_type    VARCHAR(20),
+    brief      VARCHAR(200),
+    amount     VARCHAR(30),
+    remark     VARCHAR(200)
+);
+CREATE TABLE eti_form_item_guide (
+    guide_id   INTEGER PRIMARY KEY,
+    item_id    INTEGER NOT NULL,
+    guide_desc TEXT
+);

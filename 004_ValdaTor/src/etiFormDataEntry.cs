@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using SynoRexDictionary;
 using BLL;
 
 namespace ValdaTor
