@@ -15,10 +15,9 @@ namespace ValdaTor.Tests
             {
                 var dal = new UserDatasetDAL();
                 dal.InsertDataset(db.Con, new UserDataset { FiscalYear = 2017, TaxNumber = "91110000", TaxId = "T1", TaxpayerName = "甲公司" });
-                var list = dal.QueryDataset(db.Con);
-                Assert.Single(list);
-                Assert.Equal(2017, list[0].FiscalYear);
-                Assert.Equal("甲公司", list[0].TaxpayerName);
+                var d = dal.QueryDataset(db.Con).Single(x => x.DatasetId == 2);   // 1 is the shipped default
+                Assert.Equal(2017, d.FiscalYear);
+                Assert.Equal("甲公司", d.TaxpayerName);
             }
         }
 
@@ -27,8 +26,7 @@ namespace ValdaTor.Tests
         {
             using (var db = new TestDb())
             {
-                db.Exec("insert into eti_form_def(form_id,fiscal_year,form_code,form_name,internal_id,cat_id) values(4,2017,'A100000','主表',4,3)");
-                db.Exec("insert into eti_form_item(item_id,item_number,form_id,item_desc,item_data_type,value_flag,value_form_col,value_form_row,input_flag) values(1,'1',4,'营业收入','valueReal',1,5,4,1)");
+                // shipped data: item 1 is A100000 (主表) line 1 at D4
                 var dal = new UserDataEntryDAL();
                 dal.InsertDataEntry(db.Con, new UserDataEntry { Dataset = new UserDataset { DatasetId = 7 }, Item = new FormItem { ItemId = 1 }, ItemValue = "100", RetrieveType = 1 });
                 Assert.Equal("100", dal.GetDataEntryByItemId(db.Con, 1).ItemValue);
@@ -36,8 +34,8 @@ namespace ValdaTor.Tests
                 Assert.Equal("100", Assert.Single(cells).CellValue);
 
                 // the Access path inserts once, then updates the same row
-                Assert.Equal(1, dal.InsertItemValue(db.Con, "A100000", 5, 4, "200", 7));
-                Assert.Equal(1, dal.InsertItemValue(db.Con, "A100000", 5, 4, "300", 7));
+                Assert.Equal(1, dal.InsertItemValue(db.Con, "A100000", 4, 4, "200", 7));
+                Assert.Equal(1, dal.InsertItemValue(db.Con, "A100000", 4, 4, "300", 7));
                 Assert.Equal(0, dal.InsertItemValue(db.Con, "A100000", 9, 9, "1", 7));
                 var all = dal.QueryDataEntry(db.Con);
                 Assert.Equal(2, all.Count);
@@ -62,8 +60,8 @@ namespace ValdaTor.Tests
             using (var db = new TestDb())
             {
                 var defs = new FormDefDAL();
-                defs.InsertDef(db.Con, new FormDef { FiscalYear = 2017, FormCode = "A100000", FormName = "主表", InternalId = 4, Category = new FormCategory { CatId = 3 } });
-                Assert.Equal("A100000", Assert.Single(defs.QueryDef(db.Con)).FormCode);
+                defs.InsertDef(db.Con, new FormDef { FiscalYear = 2017, FormCode = "A100001", FormName = "主表2", InternalId = 52, Category = new FormCategory { CatId = 3 } });
+                Assert.Equal("A100001", defs.QueryDef(db.Con).Single(x => x.FormId == 52).FormCode);
                 var ins = new FormInstructionDAL();
                 ins.InsertInstruction(db.Con, new FormInstruction { Item = new FormItem { ItemId = 1 }, InstructionDesc = "填报营业收入", ProvinceId = 0 });
                 Assert.Equal("填报营业收入", Assert.Single(ins.QueryInstruction(db.Con)).InstructionDesc);

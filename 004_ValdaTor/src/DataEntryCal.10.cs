@@ -20,13 +20,10 @@ namespace ValdaTor
 
         /// <summary>
         /// 表42 A109000 跨地区经营汇总纳税企业年度分摊企业所得税明细表。
-        /// 第1-3行取主表第31、29、30行；分摊结果回填主表第34-36行。CalForm_4 最后调用本方法。
+        /// 分摊结果回填主表第34-36行（不汇总纳税的企业本表为 0，主表这三行也为 0）。CalForm_4 最后调用本方法。
         /// </summary>
         public void CalForm_42()
         {
-            formList[41][0, 0] = formList[3][30, 0];
-            formList[41][1, 0] = formList[3][28, 0];
-            formList[41][2, 0] = formList[3][29, 0];
             // 4 = 1-2+3，总机构用于分摊的本年实际应纳所得税
             formList[41][3, 0] = formList[41][0, 0] - formList[41][1, 0] + formList[41][2, 0];
             // 5 = 6+7+8+9，本年累计已预分、已分摊所得税
