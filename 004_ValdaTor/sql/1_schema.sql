@@ -64,3 +64,20 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- Access import (jet): account-to-form-cell mapping read by ExcelDatatable.GetCorresData, first 13 columns positional.
+CREATE TABLE eti_kmdy_corres (
+    ybzkmbm VARCHAR(20),
+    xbzkmbm VARCHAR(20),
+    bzkmmc  VARCHAR(100),
+    qj      VARCHAR(20),
+    jdfx    VARCHAR(4),
+    jc      VARCHAR(4),
+    sfkmbm  VARCHAR(20),
+    sfkmmc  VARCHAR(100),
+    sbbhmc  VARCHAR(100),
+    hc      VARCHAR(10),
+    lc      VARCHAR(10),
+    real_xy VARCHAR(20),
+    "desc"  TEXT,
+    id      INTEGER PRIMARY KEY
+);
