@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DAL
 {
@@ -238,7 +239,7 @@ namespace DAL
                 data46[0, i] = cell(r0);
                 data46[1, i] = cell(r1);
                 hits.Add(elasticCase(i, r0));
-                hits.Add(elasticCase(i, r1));
+                hits.Add(elasticCase(i, r1, true));
             }
             return elasticFinding(entry, hits, data46, dt46);
         }
@@ -290,21 +291,21 @@ namespace DAL
         {
             if (!avg && i == 1)
                 return null;
-            double incBase = avg ? (inc[0] + inc[1] + inc[2] + inc[3] + inc[4] + inc[5] + inc[6] + inc[7] + inc[8] + inc[9] + inc[10] + inc[11]) / 12d : inc[i - 2];
-            double costBase = avg ? (cost[0] + cost[1] + cost[2] + cost[3] + cost[4] + cost[5] + cost[6] + cost[7] + cost[8] + cost[9] + cost[10] + cost[11]) / 12d : cost[i - 2];
+            double incBase = avg ? inc.Average() : inc[i - 2];
+            double costBase = avg ? cost.Average() : cost[i - 2];
             double math1 = (inc[i - 1] - incBase) / incBase;
             double math2 = (cost[i - 1] - costBase) / costBase;
             return new double[] { math1, math2, math2 / math1 };
         }
 
-        //同getRatioEval490的三种情况
-        private string elasticCase(int i, double[] r)
+        //三种情况：对上月同getRatioEval490（1.3、0.7），对年均同getRatioEval491（1.2含、0.8）
+        private string elasticCase(int i, double[] r, bool avg = false)
         {
             if (r == null || double.IsNaN(r[2]) || double.IsInfinity(r[2]))
                 return null;
-            if (r[2] > 1.3 && r[0] > 0 && r[1] > 0)
+            if ((avg ? r[2] >= 1.2 : r[2] > 1.3) && r[0] > 0 && r[1] > 0)
                 return i + "月情况1";
-            if (r[2] > 0 && r[2] < 0.7 && r[0] < 0 && r[1] < 0)
+            if (r[2] > 0 && r[2] < (avg ? 0.8 : 0.7) && r[0] < 0 && r[1] < 0)
                 return i + "月情况2";
             if (r[2] < 0 && r[0] > 0 && r[1] < 0)
                 return i + "月情况3";
