@@ -136,10 +136,10 @@ namespace ValdaTor
             return etiFormCat.Select(x => x.catName).ToArray();
         }
 
-        /// <summary>树节点文字 "formID.表名(表号)"。</summary>
+        /// <summary>树节点文字 "formID.简称(表号)"，简称取自 form_comment（如 "10.附表3(A104000)"）。</summary>
         public string[] getFormListByCatID(int catID)
         {
-            return etiFormCat[catID - 1].etiForms.Select(x => string.Format("{0}.{1}({2})", x.formID, x.formName, x.formCode)).ToArray();
+            return etiFormCat[catID - 1].etiForms.Select(x => string.Format("{0}.{1}({2})", x.formID, x.formDesc, x.formCode)).ToArray();
         }
 
         public DataTable getFormDefByCatIDWithOrder(int catID)
