@@ -42,7 +42,7 @@ namespace ValdaTor
         /// 列宽 [formID-1][列+1]（第 0 项不用）；第 50 行是辅助计算表，第 51 行是表 51（A107015）。
         /// </summary>
         public static int[][] dgvColumnWidth = Enumerable.Range(0, 52).Select(i =>
-            i == 50 ? new[] { 0, 0, 0, 0, 0, 50, 90, 90, 200, 120, 150 }
+            i == 50 ? new[] { 0, 50, 50, 50, 50, 50, 90, 90, 200, 120, 150 }
                     : new[] { 0, 50, 300 }.Concat(Enumerable.Repeat(frmLayout[i == 51 ? 50 : i, 4] > 6 ? 100 : 140, 20)).ToArray()).ToArray();
 
         /// <summary>列标题 [formID-1][列+1]；只有第 50 行（辅助计算表）有内容，其余表的数值列以列号为标题。</summary>
