@@ -17,8 +17,7 @@ namespace ValdaTor.Tests
         static TestDb NewDb()
         {
             var db = new TestDb();
-            // only these forms: the shipped forms, items and values are cleared first
-            db.Exec("delete from eti_form_category; delete from eti_form_def; delete from eti_form_item; delete from eti_user_data_entry");
+            db.Exec("delete from eti_form_category; delete from eti_form_def; delete from eti_form_item");   // not the shipped forms
             db.Exec("insert into eti_form_category(cat_id,cat_name) values(3,'主表类')");
             db.Exec("insert into eti_form_def(form_id,fiscal_year,form_code,form_name,cat_id) values(1,2017,'2015-A','2015-A',1),(3,2017,'2015-List','2015-List',2),(4,2017,'A100000','A100000',3),(26,2017,'A106000','A106000',6)");
             db.Exec("insert into eti_form_item(item_id,form_id,value_flag,value_form_row,value_form_col) values(1,4,1,5,4),(2,4,1,6,4),(3,26,1,5,2),(4,1,1,3,2),(5,3,1,4,2)");
