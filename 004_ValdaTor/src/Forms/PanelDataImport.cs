@@ -58,6 +58,15 @@ namespace ValdaTor.Forms
                 con.Open();
                 dgvImport.DataSource = new AccessToSQLite().InsertSQLite(txtFile.Text, formDM.dataSetID, con, mdw);
                 new SQLiteDataAdapter("select eval_id, form_code, bit1, bit2, bit3 from eti_eval_rule order by eval_id", con).Fill(rules);
+                // 导入的数据（retrieve_type 3）写入模型中的数据项，填表界面即可显示
+                SQLiteCommand cmd = new SQLiteCommand("select item_id, item_value from eti_user_data_entry where dataset_id=@datasetId and retrieve_type=3", con);
+                cmd.Parameters.Add(new SQLiteParameter("@datasetId", formDM.dataSetID));
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                    {
+                        formDM.setItemValueByItemID(Convert.ToDecimal(dr["item_value"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(dr["item_id"]));
+                        formDM.getItemDataEntryByItemID(Convert.ToInt32(dr["item_id"])).retrieveType = 3;
+                    }
             }
             DataTable risk = new DataTable();
             risk.Columns.Add("规则");
