@@ -65,12 +65,14 @@ CREATE TABLE eti_data_assist (
     accrual    NUMERIC
 );
 -- Data model (etiDataModel): form categories, form selection per dataset, memo rows, item guides.
+-- export (Excel/XML): report categories (shared with the data model), the XML section map
 CREATE TABLE eti_form_category (
     cat_id      INTEGER PRIMARY KEY,
     cat_code    VARCHAR(20),
     cat_name    VARCHAR(100) NOT NULL,
     cat_order   INTEGER NOT NULL DEFAULT 0,
-    fiscal_year INTEGER NOT NULL
+    fiscal_year INTEGER NOT NULL DEFAULT 0,
+    form_desc   TEXT
 );
 CREATE TABLE eti_user_form_valid (
     dataset_id INTEGER NOT NULL,
@@ -93,6 +95,14 @@ CREATE TABLE eti_form_item_guide (
     guide_id   INTEGER PRIMARY KEY,
     item_id    INTEGER NOT NULL,
     guide_desc TEXT
+);
+CREATE TABLE eti_xml_column_map (
+    corres_cat_name VARCHAR(100) PRIMARY KEY,
+    column_list     TEXT NOT NULL,
+    form_code       VARCHAR(20) NOT NULL,
+    section_order   INTEGER NOT NULL,
+    row_from        INTEGER,
+    row_to          INTEGER
 );
 -- Supporting documents (FormSuoDeShui, FormUpload): the folders' required documents, and the files per dataset.
 CREATE TABLE eti_file_subcat (
