@@ -26,7 +26,7 @@ namespace ValdaTor
         public ListBox lbMenu = new ListBox { Dock = DockStyle.Left, Width = 160 };
         public Label lblNum = new Label { Dock = DockStyle.Bottom, Height = 24 };
         // 导航项；前六项依次对应FormFillinUC的类别号menuCat
-        static readonly string[] menuText = { "会计数据及主表", "纳税调整", "弥补亏损", "税收优惠", "境外所得", "汇总纳税", "智能优化选表", "导出Excel", "导出XML申报包" };
+        static readonly string[] menuText = { "会计数据及主表", "纳税调整", "弥补亏损", "税收优惠", "境外所得", "汇总纳税", "智能优化选表", "导出Excel", "导出XML申报包", "附报资料" };
         static readonly int[] menuCat = { 3, 5, 6, 7, 8, 9 };
 
         public mainForm()
@@ -66,6 +66,8 @@ namespace ValdaTor
                 showPanel(flgWizardCompleted ? (Control)formSelEndPanelUC : formWizardPanel);
             else if (i == 7)
                 MessageBox.Show(new ExcelBLL().SqliteToExcel(url.getsourcesPath(), url.getsjcjPath() + formDM.taxPayerID + "-" + formDM.fiscalYear + ".xls", url.getdbPath(), formDM.dataSetID));
+            else if (i == 9)
+                new Panels.FileManager.FormSuoDeShui { dataSetID = formDM.dataSetID }.ShowDialog(this);
             else
                 MessageBox.Show(new XmlBLL().SqliteToXml(url.getsourcesPath() + "xml", url.getdbPath(), formDM.dataSetID, url.getsjcjPath() + "xml", url.getuploadfilePath() + formDM.taxPayerID + "-" + formDM.fiscalYear + ".zip"));
         }
