@@ -18,7 +18,7 @@ namespace ValdaTor
     {
         public bool flgWizardCompleted;
         public etiDataModel formDM;
-        public Panel pnlMain = new Panel { Dock = DockStyle.Fill };
+        public Panel pnlMain = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         public FormWizardPanel formWizardPanel = new FormWizardPanel { Name = "FormWizardPanel", Dock = DockStyle.Fill };
         public FormSelEndPanelUC formSelEndPanelUC = new FormSelEndPanelUC { Name = "FormSelEndPanelUC" };
         public PanelDataImport panelDataImport = new PanelDataImport { Name = "PanelDataImport", Dock = DockStyle.Fill, Visible = false };
@@ -69,7 +69,7 @@ namespace ValdaTor
             else if (i == 9)
                 new Panels.FileManager.FormSuoDeShui { dataSetID = formDM.dataSetID }.ShowDialog(this);
             else
-                MessageBox.Show(new XmlBLL().SqliteToXml(url.getsourcesPath() + "xml", url.getdbPath(), formDM.dataSetID, url.getsjcjPath() + "xml", url.getuploadfilePath() + formDM.taxPayerID + "-" + formDM.fiscalYear + ".zip"));
+                MessageBox.Show(new XmlBLL().SqliteToXml(url.getsourcesPath(), url.getdbPath(), formDM.dataSetID, url.getsjcjPath() + "xml", url.getsjcjPath() + formDM.taxPayerID + "-" + formDM.fiscalYear + ".zip"));
         }
 
         private void showPanel(Control c)

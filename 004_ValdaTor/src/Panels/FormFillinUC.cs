@@ -1434,9 +1434,9 @@ namespace ValdaTor.Panels
         {
             // Layout runs only when the grid document is exactly as wide as the parent minus the
             // guide container minus 6. Other widths are ignored. A parent 904 wide with a 200-wide
-            // container gives 698, the designer width of dockPanel3_Container. Parent must be
-            // non-null.
-            if (dpGridForm.Width == this.Parent.Width - panelContainer1.Width - 6)
+            // container gives 698, the designer width of dockPanel3_Container. Mono already scales
+            // the control inside InitializeComponent, before it has a parent: then nothing is done.
+            if (this.Parent != null && dpGridForm.Width == this.Parent.Width - panelContainer1.Width - 6)
             {
                 
                 if (dpGridForm.Width > lblFormTitle.Width)

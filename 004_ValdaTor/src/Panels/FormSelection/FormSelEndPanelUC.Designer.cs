@@ -171,7 +171,7 @@ namespace ValdaTor.Panels.FormSelection
             this.formValid.DataPropertyName = "formValid";
             this.formValid.DividerWidth = 1;
             this.formValid.FalseValue = "0";
-            this.formValid.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.formValid.FlatStyle = System.Windows.Forms.FlatStyle.Flat; // Mono refuses Popup on a check box cell
             this.formValid.HeaderText = "助手选择结果";
             this.formValid.Name = "formValid";
             this.formValid.ReadOnly = true;

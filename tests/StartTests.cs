@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ValdaTor.Tests
+{
+    /// <summary>The program as started: the main window on a fresh dbtax.db where GetURL looks for it.</summary>
+    public class StartTests : IDisposable
+    {
+        readonly TestDb db = new TestDb();
+        readonly string cfg;
+        readonly mainForm f;
+
+        public StartTests()
+        {
+            // GetURL: %APPDATA%\TaxAssist\... is $XDG_CONFIG_HOME/TaxAssist/... under Mono (MONO_IOMAP=all).
+            cfg = Path.Combine(db.Dir, "cfg");
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "Sources"));
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "KMDY", "Files"));
+            File.Copy(db.Path_, Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", cfg);
+            f = new mainForm();
+            f.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            f.Close();
+            f.Dispose();
+            SQLiteConnection.ClearAllPools();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            db.Dispose();
+        }
+
+        object Scalar(string sql)
+        {
+            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db")))
+            {
+                con.Open();
+                return new SQLiteCommand(sql, con).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensWithTheQuestionnaireAndItsSiblings()
+        {
+            Assert.True(f.formWizardPanel.Visible);
+            Assert.Equal(new[] { "FormWizardPanel", "FormSelEndPanelUC", "PanelDataImport" }, f.pnlMain.Controls.Cast<Control>().Select(c => c.Name));
+            f.aceAccountingDataClick();
+            Application.DoEvents();
+            Assert.Same(f.formFillinUC, f.pnlMain.Controls["FormFillinUC"]);
+            Assert.True(f.formFillinUC.Visible);
+            Assert.False(f.formWizardPanel.Visible);
+        }
+
+        [Fact]
+        public void QuestionnaireSetsValidityAndShowsTheSelection()
+        {
+            var w = f.formWizardPanel;
+            w.cbIndustry.Text = "谷物种植—0110";
+            w.clbForms.SetItemChecked(1, false);
+            w.finishWizard();
+            Application.DoEvents();
+
+            string code = w.clbForms.Items[1].ToString().Split(' ')[0];
+            etiForm off = f.formDM.etiFormCat.SelectMany(c => c.etiForms).First(x => x.formCode == code);
+            Assert.Equal(etiDataModel.formValidEnum.notValid, off.formValid);
+            Assert.Equal(0L, Scalar("select form_valid from eti_user_form_valid where dataset_id=1 and form_id=" + off.formID));
+            Assert.True(f.flgWizardCompleted);
+            Assert.False(w.Visible);
+            Assert.True(f.formSelEndPanelUC.Visible);
+            Assert.Contains("减少了 1 张表", f.formSelEndPanelUC.Controls.Find("lblTitle", true)[0].Text);
+
+            // 重新打开问卷时勾选取自模型
+            f.lbMenu.SelectedIndex = 6;
+            Assert.True(f.formSelEndPanelUC.Visible);
+            f.flgWizardCompleted = false;
+            f.clearChooseFormColor();
+            f.lbMenu.SelectedIndex = 6;
+            Assert.True(w.Visible);
+            Assert.False(w.clbForms.GetItemChecked(1));
+        }
+
+        [Fact]
+        public void NumShowCountsSavedUnfilledAndIgnoredForms()
+        {
+            var forms = f.formDM.etiFormCat.Skip(2).Take(7).SelectMany(c => c.etiForms).ToList();
+            forms[0].formValid = etiDataModel.formValidEnum.saved;
+            forms[1].formValid = etiDataModel.formValidEnum.notValid;
+            forms[2].formValid = etiDataModel.formValidEnum.notValid;
+            // 不适用的表不计
+            forms[3].formSelection = etiDataModel.formSelectionEnum.mustNotSelect;
+            f.numShow();
+            Assert.Equal(string.Format("已保存 1 张    未填写 {0} 张    已忽略 2 张", forms.Count - 4), f.lblNum.Text);
+        }
+
+        [Fact]
+        public void CheckSoftdogRefusesWithoutTheKey()
+        {
+            Assert.False(f.checkSoftdog());
+        }
+
+        [Fact]
+        public void DataImportFillsEntriesAndListsFindings()
+        {
+            // 账套文件（SQLite 上的 Access 表）：主营业务收入 3月较2月下降 50%
+            string book = Path.Combine(cfg, "TaxAssist", "KMDY", "Files", "-2016.LanraniaInc");
+            using (var con = new SQLiteConnection("Data Source=" + book))
+            {
+                con.Open();
+                string jd = string.Join(",", Enumerable.Range(1, 12).Select(i => "J" + i + " REAL,D" + i + " REAL"));
+                string vals = string.Join(",", new[] { 100, 100, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50 }.Select(d => "0," + d));
+                new SQLiteCommand("CREATE TABLE cw_余额发生额表(科目编码 TEXT,科目名称 TEXT,方向 TEXT,期初余额 REAL,期末余额 REAL,累计借方 REAL,累计贷方 REAL," + jd + ",有数据 INTEGER,科目或项目 TEXT,数据类别 TEXT);" +
+                    "CREATE TABLE cw_科目对应表(科目编码 TEXT,科目名称 TEXT,方向 TEXT,标准科目编码 TEXT,标准科目名称 TEXT,一级科目名称 TEXT,级次 INTEGER,税法科目编码 TEXT);" +
+                    "CREATE TABLE 单位信息(name TEXT,ddate TEXT);INSERT INTO 单位信息 VALUES('甲公司','2016-12-31');" +
+                    "INSERT INTO cw_余额发生额表 VALUES('6001','主营业务收入','贷',0,700,0,700," + vals + ",1,'科目','金额');" +
+                    "INSERT INTO cw_科目对应表 VALUES('6001','主营业务收入','贷','6001','主营业务收入','主营业务收入',1,'6001')", con).ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+
+            f.panelDataImport.showMain();
+            Assert.Equal(book, f.panelDataImport.txtFile.Text.Replace('\\', '/'));
+            f.panelDataImport.importAndEval();
+
+            Assert.Equal("700", Scalar("select item_value from eti_user_data_entry where dataset_id=1 and retrieve_type=3 and item_id=128"));
+            var item = f.formDM.getItemDataEntryByItemID(128);
+            Assert.Equal(700m, item.valueReal);
+            Assert.Equal(3, item.retrieveType);
+            Assert.Equal("A101010", ((DataTable)f.panelDataImport.dgvImport.DataSource).Rows[0]["form_code"]);
+            DataRow finding = ((DataTable)f.panelDataImport.dgvRisk.DataSource).Rows.Cast<DataRow>().Single(r => r["规则"].ToString() == "1");
+            Assert.StartsWith("3月主营业务收入与其他业务收入合计较上月下降超过30%", finding["风险提示"].ToString());
+            Assert.Equal("A101010", finding["表单"]);
+        }
+    }
+}
