@@ -77,11 +77,11 @@ namespace ValdaTor.Tests
             Assert.Contains("减少了 1 张表", f.formSelEndPanelUC.Controls.Find("lblTitle", true)[0].Text);
 
             // 重新打开问卷时勾选取自模型
-            f.lbMenu.SelectedIndex = 6;
+            f.menuClick(6);
             Assert.True(f.formSelEndPanelUC.Visible);
             f.flgWizardCompleted = false;
             f.clearChooseFormColor();
-            f.lbMenu.SelectedIndex = 6;
+            f.menuClick(6);
             Assert.True(w.Visible);
             Assert.False(w.clbForms.GetItemChecked(1));
         }

@@ -40,7 +40,7 @@ namespace ValdaTor
                 formDM = new etiDataModel(url.getdbPath(), new UserDatasetDAL().QueryDataset(con).Last().DatasetId);
             }
             lbMenu.Items.AddRange(menuText);
-            lbMenu.SelectedIndexChanged += lbMenu_SelectedIndexChanged;
+            lbMenu.Click += (s, e) => menuClick(lbMenu.SelectedIndex);
             Controls.AddRange(new Control[] { pnlMain, lbMenu, lblNum });
             // 面板先放进容器再设数据：选表结果的表格要有父窗体才生成行，隐藏时它会调用numShow
             pnlMain.Controls.AddRange(new Control[] { formWizardPanel, formSelEndPanelUC, panelDataImport });
@@ -51,9 +51,8 @@ namespace ValdaTor
             panelDataImport.setDataModel(formDM);
         }
 
-        private void lbMenu_SelectedIndexChanged(object sender, EventArgs e)
+        public void menuClick(int i)
         {
-            int i = lbMenu.SelectedIndex;
             GetURL url = new GetURL();
             if (i < 0) return;
             if (i < menuCat.Length)
@@ -112,8 +111,8 @@ namespace ValdaTor
 
         public void aceAccountingDataClick()
         {
-            lbMenu.SelectedIndex = -1;
             lbMenu.SelectedIndex = 0;
+            menuClick(0);
         }
     }
 }
