@@ -71,6 +71,7 @@ namespace ValdaTor.Tests
             etiForm off = f.formDM.etiFormCat.SelectMany(c => c.etiForms).First(x => x.formCode == code);
             Assert.Equal(etiDataModel.formValidEnum.notValid, off.formValid);
             Assert.Equal(0L, Scalar("select form_valid from eti_user_form_valid where dataset_id=1 and form_id=" + off.formID));
+            Assert.Equal("0110", Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=1828"));
             Assert.True(f.flgWizardCompleted);
             Assert.False(w.Visible);
             Assert.True(f.formSelEndPanelUC.Visible);

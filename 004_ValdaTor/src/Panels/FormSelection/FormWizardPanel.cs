@@ -35,7 +35,20 @@ namespace ValdaTor.Panels.FormSelection
         public void setDataModel(etiDataModel tmpDM)
         {
             formDM = tmpDM;
+            int catIdx, frmIdx;
+            string code = industryItem(out catIdx, out frmIdx).valueStr;
+            if (!string.IsNullOrEmpty(code))
+                cbIndustry.Text = cbIndustry.Items.Cast<string>().FirstOrDefault(x => x.EndsWith("—" + code));
             loadForms();
+        }
+
+        /// <summary>
+        /// 基础信息表A000000第102行“所属行业明细代码”（表中第7行第3列）
+        /// </summary>
+        private etiForm.itemDataEntry industryItem(out int catIdx, out int frmIdx)
+        {
+            formDM.getFrmIdxByFrmCode("A000000", out catIdx, out frmIdx);
+            return formDM.etiFormCat[catIdx].etiForms[frmIdx].dataEntryList.First(x => x.excelRow == 7 && x.excelCol == 3);
         }
 
         /// <summary>
@@ -62,6 +75,12 @@ namespace ValdaTor.Panels.FormSelection
                 DevExpress.XtraEditors.XtraMessageBox.Show("请从列表中选择所属行业!", "注意", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            // 行业代码取"名称—代码"中"—"后的部分
+            int catIdx, frmIdx;
+            etiForm.itemDataEntry industry = industryItem(out catIdx, out frmIdx);
+            industry.valueStr = cbIndustry.Text.Split('—').Last();
+            industry.updated = true;
+            formDM.updateUserDataEntryByFormIndex(catIdx, frmIdx);
             // 只改动勾选有变化的表；取消的表由模型清除其数据
             for (int i = 0; i < row2FormIdx.Count; i++)
             {
