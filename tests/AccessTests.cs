@@ -76,9 +76,6 @@ namespace ValdaTor.Tests
         {
             using (var db = new TestDb())
             {
-                db.Exec("insert or ignore into eti_form_def(form_id,fiscal_year,form_code,form_name,internal_id,form_title,cat_id) values(801,2017,'A101010','收入',5,'一般企业收入明细表',3),(802,2017,'A102010','成本',6,'一般企业成本支出明细表',3)");
-                db.Exec("insert into eti_form_item(form_id,value_form_col,value_form_row) select d.form_id,k.lc,k.hc from eti_kmdy_corres k join eti_form_def d on d.form_code=k.sbbhmc " +
-                        "where k.sfkmbm in ('6001','6401') and not exists (select 1 from eti_form_item t where t.form_id=d.form_id and t.value_form_col=k.lc and t.value_form_row=k.hc)");
                 var income = new Acct("6001", "主营业务收入", "贷") { D = Months(100) };
                 var cost = new Acct("6401", "主营业务成本", "借") { J = Months(80) };
                 string book = Book(db.Dir, income, cost);
@@ -87,8 +84,12 @@ namespace ValdaTor.Tests
 
                 Assert.Equal(new[] { "A101010:1", "A102010:1" }, counts.Rows.Cast<DataRow>().Select(r => r["form_code"] + ":" + r["row_count"]));
                 Assert.Equal("一般企业收入明细表", counts.Rows[0]["form_title"]);
-                Assert.Equal("1200", db.Scalar("select e.item_value from eti_user_data_entry e join eti_form_item t on t.item_id=e.item_id join eti_kmdy_corres k on k.hc=t.value_form_row and k.lc=t.value_form_col and k.sfkmbm='6001' where e.dataset_id=7 and e.retrieve_type=3"));
-                Assert.Equal(2L, db.Scalar("select count(*) from eti_user_data_entry"));
+                Assert.Equal("1200", db.Scalar("select item_value from eti_user_data_entry where dataset_id=7 and retrieve_type=3 and item_id=134"));  // A101010 line 3
+                Assert.Equal("960", db.Scalar("select item_value from eti_user_data_entry where dataset_id=7 and retrieve_type=3 and item_id=338"));   // A102010 line 3
+                Assert.Equal(2L, db.Scalar("select count(*) from eti_user_data_entry where dataset_id=7"));
+                // every shipped mapping row names an input cell of the shipped forms
+                Assert.Equal(0L, db.Scalar("select count(*) from eti_kmdy_corres k where not exists (select 1 from eti_form_item t join eti_form_def d on d.form_id=t.form_id " +
+                                           "where d.form_code=k.sbbhmc and t.value_form_row=k.hc and t.value_form_col=k.lc and t.input_flag=1)"));
             }
         }
 

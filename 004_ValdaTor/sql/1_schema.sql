@@ -64,6 +64,46 @@ CREATE TABLE eti_data_assist (
     project    VARCHAR(200),
     accrual    NUMERIC
 );
+-- export (Excel/XML): report categories (shared with the data model), the XML section map
+CREATE TABLE eti_form_category (
+    cat_id      INTEGER PRIMARY KEY,
+    cat_code    VARCHAR(20),
+    cat_name    VARCHAR(100) NOT NULL,
+    cat_order   INTEGER NOT NULL DEFAULT 0,
+    fiscal_year INTEGER NOT NULL DEFAULT 0,
+    form_desc   TEXT
+);
+CREATE TABLE eti_xml_column_map (
+    corres_cat_name VARCHAR(100) PRIMARY KEY,
+    column_list     TEXT NOT NULL,
+    form_code       VARCHAR(20) NOT NULL,
+    section_order   INTEGER NOT NULL,
+    row_from        INTEGER,
+    row_to          INTEGER
+);
+-- Data model (etiDataModel): form selection per dataset, memo rows, item guides.
+CREATE TABLE eti_user_form_valid (
+    dataset_id INTEGER NOT NULL,
+    form_id    INTEGER NOT NULL,
+    form_valid INTEGER NOT NULL
+);
+CREATE TABLE eti_user_item_memo (
+    memo_id    INTEGER PRIMARY KEY,
+    item_id    INTEGER NOT NULL,
+    dataset_id INTEGER NOT NULL,
+    data_type  INTEGER NOT NULL DEFAULT 1,
+    line_no    INTEGER NOT NULL DEFAULT 1,
+    book_date  VARCHAR(20),
+    pz_type    VARCHAR(20),
+    brief      VARCHAR(200),
+    amount     VARCHAR(30),
+    remark     VARCHAR(200)
+);
+CREATE TABLE eti_form_item_guide (
+    guide_id   INTEGER PRIMARY KEY,
+    item_id    INTEGER NOT NULL,
+    guide_desc TEXT
+);
 -- Access import (jet): account-to-form-cell mapping read by ExcelDatatable.GetCorresData, first 13 columns positional.
 CREATE TABLE eti_kmdy_corres (
     ybzkmbm VARCHAR(20),
