@@ -3,7 +3,8 @@ using System.Drawing;
 namespace ValdaTor.Forms
 {
     /// <summary>
-    /// A107050 税额抵免优惠明细表的表下部分（Excel第12行以下：M13、N14、K15-K17），其余在表格中
+    /// A107050 税额抵免优惠明细表的表下部分：M13、N14、K15-K17（项目5098、5100-5103，即
+    /// DataEntryCal 的 str_7050_*_TB 文本框），其余在表格中
     /// </summary>
     public class Panel_A107050_B : Panel_Base
     {
@@ -11,7 +12,7 @@ namespace ValdaTor.Forms
         {
             catIdx = 6;
             frmIdx = 10;
-            setItems(x => x.excelRow > 12, new Rectangle(0, 0, 760, 94));
+            setItems(x => x.itemID == 5098 || x.itemID >= 5100 && x.itemID <= 5103, new Rectangle(0, 0, 760, 94));
             this.Size = new Size(764, 98);
         }
 

@@ -149,7 +149,8 @@ namespace ValdaTor.Forms
             {
                 Label lbl = new Label();
                 lbl.Size = new Size(230, 24);
-                lbl.Text = item.itemDesc;
+                // 无说明时以单元格地址（如 M13）为标题
+                lbl.Text = string.IsNullOrEmpty(item.itemDesc) ? (char)('A' + item.excelCol - 1) + item.excelRow.ToString() : item.itemDesc;
                 lbl.TextAlign = ContentAlignment.MiddleRight;
                 tb = new TextBox();
                 tb.Width = 130;
