@@ -144,7 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public class GridOptionsBehavior
     {
-        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; }
         public DefaultBoolean AllowFixedGroups { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
