@@ -128,8 +128,8 @@ namespace ValdaTor.Tests
             Assert.Equal(book, f.panelDataImport.txtFile.Text.Replace('\\', '/'));
             f.panelDataImport.importAndEval();
 
-            Assert.Equal("700", Scalar("select item_value from eti_user_data_entry where dataset_id=1 and retrieve_type=3 and item_id=128"));
-            var item = f.formDM.getItemDataEntryByItemID(128);
+            Assert.Equal("700", Scalar("select group_concat(item_value) from eti_user_data_entry where dataset_id=1 and retrieve_type=3"));
+            var item = f.formDM.getItemDataEntryByItemID(Convert.ToInt32(Scalar("select item_id from eti_user_data_entry where retrieve_type=3")));
             Assert.Equal(700m, item.valueReal);
             Assert.Equal(3, item.retrieveType);
             Assert.Equal("A101010", ((DataTable)f.panelDataImport.dgvImport.DataSource).Rows[0]["form_code"]);
