@@ -183,15 +183,11 @@ namespace DevExpress.XtraBars.Docking2010
                 dm.Host.BringToFront();
             }
             dm.View.Manager = dm;
-            // No layout while wiring: the panels are sized once the container itself is placed (FormFillinUC's
-            // SizeChanged handler reads its Parent).
-            dm.Host.SuspendLayout();
             foreach (var d in dm.View.Documents)
             {
                 var p = dock.RootPanels.FirstOrDefault(x => x.Name == d.ControlName);
                 if (p != null && p.Parent != dm.Host) dm.Host.Controls.Add(p);
             }
-            dm.Host.ResumeLayout(false);
         }
     }
 }
