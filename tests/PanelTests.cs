@@ -45,6 +45,11 @@ namespace ValdaTor.Tests
                     etiForm.itemDataEntry item = dm.getItemDataEntryByItemID(5101);
                     Assert.Equal(2000m, item.valueReal);
                     Assert.True(item.updated);
+                    // text that is no number leaves the value as it was, and the box shows it again
+                    Box(bottom, "2,000.00").Text = "abc";
+                    dgv.CurrentCell = dgv.Rows[0].Cells[4];
+                    Assert.Equal(2000m, item.valueReal);
+                    Box(bottom, "2,000.00");
 
                     uc.iniPanelLayout(9);
                     uc.tvFormCatNodeSelected("A109010");
@@ -72,37 +77,53 @@ namespace ValdaTor.Tests
             }
         }
 
-        [Fact]
-        public void ItemDetailDialogSavesItsRowsAndReturnsTheTotal()
+        /// <summary>Shows the dialog, lets edit work on its grid, closes it and answers the question with answer.</summary>
+        static DialogResult RunDialog(Form_7015 dlg, Action<DataGridView> edit, DialogResult answer)
         {
-            using (var db = new TestDb())
+            int step = 0;
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                etiDataModel dm = new etiDataModel(db.Path_, 1);
-                Form_7015 dlg = new Form_7015();
-                dlg.setDataModel(dm);
-                dlg.setMemoItemID(6, 11, 6384);
-                int step = 0;
-                Timer timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
                     if (step++ == 0)
                     {
-                        // one row more, amounts 10 and 20.5, then close and answer Yes
-                        All(dlg).OfType<Button>().Single(b => b.Name == "btnAddMemo").PerformClick();
-                        DataGridView grid = All(dlg).OfType<DataGridView>().Single();
-                        grid.Rows[0].Cells["amount"].Value = "10";
-                        grid.Rows[1].Cells["amount"].Value = "20.5";
+                        edit(All(dlg).OfType<DataGridView>().Single());
                         dlg.BeginInvoke((Action)dlg.Close);
                     }
                     else
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dlg).ToList())
-                            f.DialogResult = DialogResult.Yes;
+                            f.DialogResult = answer;
                 };
                 timer.Start();
-                Assert.Equal(DialogResult.Yes, dlg.ShowDialog());
-                timer.Stop();
+                return dlg.ShowDialog();
+            }
+        }
+
+        [Fact]
+        public void ItemDetailDialogSavesItsRowsAndReturnsTheTotal()
+        {
+            using (var db = new TestDb())
+            using (Form_7015 dlg = new Form_7015())
+            {
+                dlg.setDataModel(new etiDataModel(db.Path_, 1));
+                dlg.setMemoItemID(6, 11, 6384);
+                // one row more, amounts 10 and 20.5; Yes hands back the total
+                Assert.Equal(DialogResult.Yes, RunDialog(dlg, grid =>
+                {
+                    All(dlg).OfType<Button>().Single(b => b.Name == "btnAddMemo").PerformClick();
+                    grid.Rows[0].Cells["amount"].Value = "10";
+                    grid.Rows[1].Cells["amount"].Value = "20.5";
+                }, DialogResult.Yes));
                 Assert.Equal("30.50", dlg.itemValue);
                 Assert.Equal(2L, db.Scalar("select count(*) from eti_user_item_memo where item_id=6384 and dataset_id=1"));
+
+                // the reused dialog shows the saved rows and their total again; No returns nothing
+                int rows = 0;
+                object total = null;
+                Assert.Equal(DialogResult.No, RunDialog(dlg, grid => { rows = grid.Rows.Count; total = grid.Rows[2].Cells["amount"].Value; }, DialogResult.No));
+                Assert.Equal(3, rows);
+                Assert.Equal(30.5m, Convert.ToDecimal(total));
+                Assert.Equal("", dlg.itemValue);
             }
         }
 
