@@ -7,7 +7,8 @@ CREATE TABLE eti_form_def (
     internal_id  INTEGER NOT NULL DEFAULT 0,
     form_title   VARCHAR(200),
     cat_id       INTEGER NOT NULL,
-    form_comment TEXT
+    form_comment TEXT,
+    form_selection INTEGER NOT NULL DEFAULT 1  -- etiDataModel.formSelectionEnum: 0 必不填, 1 选填, 2 必填
 );
 CREATE TABLE eti_form_item (
     item_id              INTEGER PRIMARY KEY,

@@ -65,6 +65,8 @@ INSERT INTO eti_form_def(form_id,fiscal_year,form_code,form_name,internal_id,for
 (49,2016,'FZHSBJ','FZHSBJ',49,'汇算补缴辅助表',10,'汇算补缴辅助表'),
 (50,2016,'FZHSTS','FZHSTS',50,'汇算退税辅助表',10,'汇算退税辅助表'),
 (51,2016,'A107015','A107015',51,'研发费用加计扣除归集明细表',7,'研发费用加计扣除归集明细表');
+-- The main return is always filed; the other forms are chosen in the questionnaire.
+UPDATE eti_form_def SET form_selection=2 WHERE form_code='A100000';
 -- description cells: line number (grid column 1) and line name (grid column 2)
 INSERT INTO eti_form_item(item_id,item_number,form_id,item_desc,desc_form_col,desc_form_row) VALUES
 (40,'101',2,'101',1,6),

@@ -95,7 +95,8 @@ namespace ValdaTor
                 Dictionary<int, UserDataEntry> values = new Dictionary<int, UserDataEntry>();
                 foreach (UserDataEntry ue in new UserDataEntryDAL().QueryDataEntry(con).Where(x => x.Dataset.DatasetId == dataSetID))
                     values[ue.Item.ItemId] = ue;
-                Dictionary<int, string> valid = queryText(con, "select form_id,form_valid from eti_user_form_valid where dataset_id=" + dataSetID);
+                Dictionary<int, string> valid = queryText(con, "select form_id,form_valid from eti_user_form_valid where dataset_id=@datasetId", new SQLiteParameter("@datasetId", dataSetID));
+                Dictionary<int, string> selection = queryText(con, "select form_id,form_selection from eti_form_def");
 
                 eti_form_itemTableAdapter adapter = new eti_form_itemTableAdapter();
                 adapter.Connection = con;
@@ -108,6 +109,7 @@ namespace ValdaTor
                     {
                         string v;
                         if (valid.TryGetValue(f.formID, out v)) f.formValid = (formValidEnum)Convert.ToInt32(v);
+                        f.formSelection = (formSelectionEnum)Convert.ToInt32(selection[f.formID]);
                         foreach (DataRow r in itemRows[f.formID].OrderBy(x => Convert.ToInt64(x["item_id"])))
                         {
                             etiForm.itemDataEntry item = newItem(f.formID, r);
@@ -343,10 +345,12 @@ namespace ValdaTor
             return con;
         }
 
-        private static Dictionary<int, string> queryText(SQLiteConnection con, string sql)
+        private static Dictionary<int, string> queryText(SQLiteConnection con, string sql, params SQLiteParameter[] parameters)
         {
             Dictionary<int, string> d = new Dictionary<int, string>();
-            using (SQLiteDataReader dr = new SQLiteCommand(sql, con).ExecuteReader())
+            SQLiteCommand cmd = new SQLiteCommand(sql, con);
+            cmd.Parameters.AddRange(parameters);
+            using (SQLiteDataReader dr = cmd.ExecuteReader())
                 while (dr.Read()) d[Convert.ToInt32(dr[0])] = dr[1].ToString();
             return d;
         }
