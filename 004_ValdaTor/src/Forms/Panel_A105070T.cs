@@ -7,7 +7,7 @@ namespace ValdaTor.Forms
     {
         public Panel_A105070T()
         {
-            setColumnCaptions(18, 0,
+            setColumnCaptions(18,
                 "行次", "项目", "受赠单位名称", "公益性捐赠/账载金额", "公益性捐赠/按税收规定计算的扣除限额", "公益性捐赠/税收金额", "公益性捐赠/纳税调整金额",
                 "非公益性捐赠/账载金额", "纳税调整金额");
         }

@@ -7,7 +7,7 @@ namespace ValdaTor.Forms
     {
         public Panel_A105100T()
         {
-            setColumnCaptions(23, 0,
+            setColumnCaptions(23,
                 "行次", "项目", "一般性税务处理/账载金额", "一般性税务处理/税收金额", "一般性税务处理/纳税调整金额", "特殊性税务处理/账载金额",
                 "特殊性税务处理/税收金额", "特殊性税务处理/纳税调整金额", "纳税调整金额");
         }

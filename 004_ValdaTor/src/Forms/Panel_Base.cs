@@ -31,10 +31,10 @@ namespace ValdaTor.Forms
         }
 
         /// <summary>
-        /// 多层列标题，自 top 起。每列一个"上层/下层"路径，相邻列的相同上层合并为一格；
+        /// 多层列标题。每列一个"上层/下层"路径，相邻列的相同上层合并为一格；
         /// 列宽取 dgvColumnWidth[formID-1][i+1]（Inset 边框占2像素），左侧空出表格的行头
         /// </summary>
-        protected void setColumnCaptions(int formID, int top, params string[] cols)
+        protected void setColumnCaptions(int formID, params string[] cols)
         {
             int[] width = etiDataModel.dgvColumnWidth[formID - 1];
             string[][] path = cols.Select(c => c.Split('/')).ToArray();
@@ -73,7 +73,7 @@ namespace ValdaTor.Forms
             }
             tlp.Size = new Size(cols.Select((c, i) => width[i + 1]).Sum() + 2,
                                 28 * (rowCount - 1) + 50 + 2 * rowCount + 2);
-            tlp.Location = new Point(24, top);
+            tlp.Location = new Point(24, 0);
             this.Controls.Add(tlp);
             this.Size = new Size(tlp.Right + 4, tlp.Bottom);
         }
