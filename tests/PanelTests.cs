@@ -15,7 +15,6 @@ namespace ValdaTor.Tests
 
         static TextBox Box(Control panel, string text) => All(panel).OfType<TextBox>().Single(t => t.Text == text);
 
-
         [Fact]
         public void FillinShowsTheHelperPanelsAndReadsTheirValuesBack()
         {
