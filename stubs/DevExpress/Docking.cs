@@ -80,7 +80,8 @@ namespace DevExpress.XtraBars.Docking
             base.OnControlAdded(e);
             if (e.Control is DockPanel dp) dp.MapDock();
             else if (e.Control is ControlContainer) e.Control.Dock = DockStyle.Fill;
-            else e.Control.BringToFront();   // put straight into the panel: keep it above the container
+            else if (Controls.OfType<ControlContainer>().FirstOrDefault() is ControlContainer cc) cc.Controls.Add(e.Control);   // put straight into the panel: it goes into the panel's container
+            else e.Control.BringToFront();
         }
 
         protected override void OnLayout(LayoutEventArgs e)
@@ -177,7 +178,7 @@ namespace DevExpress.XtraBars.Docking2010
         /// <summary>
         /// Once both managers of a container are set up and the container has a parent (the panels'
         /// SizeChanged handlers read it): one host panel fills the container in front, and every panel
-        /// named by a document of the view is parented into it (once) with Dock=Fill.
+        /// named by a document of the view is parented (once) with Dock=Fill into its document group.
         /// </summary>
         internal static void Wire(ContainerControl c)
         {
@@ -189,10 +190,13 @@ namespace DevExpress.XtraBars.Docking2010
             }
             if (dm.Host == null)
             {
-                dm.Host = new Panel { Dock = DockStyle.Fill, Padding = new System.Windows.Forms.Padding(3) };
-                if (!dm.View.Appearance.BackColor.IsEmpty) dm.Host.BackColor = dm.View.Appearance.BackColor;
-                c.Controls.Add(dm.Host);
-                dm.Host.BringToFront();
+                // the documents host (padding 3) holds the document group, which holds the panels
+                var host = new Panel { Dock = DockStyle.Fill, Padding = new System.Windows.Forms.Padding(3) };
+                if (!dm.View.Appearance.BackColor.IsEmpty) host.BackColor = dm.View.Appearance.BackColor;
+                dm.Host = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(dm.Host);
+                c.Controls.Add(host);
+                host.BringToFront();
             }
             bool first = dm.Host.Controls.Count == 0;
             foreach (var d in dm.View.Documents)
