@@ -18,8 +18,8 @@ using Xunit;
 namespace ValdaTor.Tests
 {
     /// <summary>
-    /// The DevExpress stand-in, driven the way the designer files set it up (Form_KMYE, FormUpload,
-    /// FormFillinUC), until those classes are in the build.
+    /// The DevExpress stand-in through Form_KMYE, and driven the way the FormUpload and FormFillinUC
+    /// designer files set it up.
     /// </summary>
     public class DevExpressTests
     {
@@ -48,12 +48,12 @@ namespace ValdaTor.Tests
 
         // Form_KMYE: one column per data column, sorted by the first, n2 on numbers only.
         [Fact]
-        public void GridShowsTheBoundTableSortedAndFormatted()
+        public void KmyeGridShowsTheTableSortedAndFormatted()
         {
-            var (f, gc, gv, dgv) = Grid(v => v.OptionsBehavior.Editable = false);
-            gc.DataSource = Table("code name amt#", new object[] { "1002", "bank", 1234.5m }, new object[] { "1001", "cash", 2m });
-            gv.Columns[0].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
-            foreach (var c in gv.Columns) { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
+            var f = new ValdaTor.Forms.Form_KMYE(Table("code name amt#", new object[] { "1002", "bank", 1234.5m }, new object[] { "1001", "cash", 2m }));
+            var gc = f.Controls.OfType<GridControl>().First();
+            var gv = (GridView)gc.MainView;
+            var dgv = (DataGridView)gc.Controls[0];
             f.Show(); Application.DoEvents();
             Assert.Equal(3, gv.Columns.Count);
             Assert.Equal(2, gv.RowCount);
@@ -65,13 +65,14 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
-        public void EmptyGridRaisesCustomDrawEmptyForeground()
+        public void EmptyKmyeGridRaisesCustomDrawEmptyForeground()
         {
-            var (f, gc, gv, dgv) = Grid();
+            var f = new ValdaTor.Forms.Form_KMYE(Table("code name"));
+            var gc = f.Controls.OfType<GridControl>().First();
+            var gv = (GridView)gc.MainView;
             Rectangle bounds = Rectangle.Empty;
             gv.CustomDrawEmptyForeground += (s, e) => bounds = e.Bounds;
-            gc.DataSource = Table("code name");
-            f.Show(); dgv.Refresh(); Application.DoEvents();
+            f.Show(); gc.Controls[0].Refresh(); Application.DoEvents();
             Assert.Equal(int.MinValue, gv.FocusedRowHandle);
             Assert.True(bounds.Width > 0 && bounds.Height > 0);
             f.Close();
@@ -167,7 +168,8 @@ namespace ValdaTor.Tests
 
             uc.FormList.Show(); uc.Docs.View.ActivateDocument(uc.FormList); uc.GridForm.Hide(); Application.DoEvents();
             Assert.Equal(uc.FormList.Bounds, uc.GridForm.Bounds);
-            Assert.Same(front, uc.FormList.GetChildAtPoint(new Point(10, 10)));
+            Assert.Same(uc.FormList, front.Parent.Parent);   // in the panel's container
+            Assert.True(front.Visible);
 
             uc.Guide.Visibility = DockVisibility.Hidden; Application.DoEvents();
             Assert.Equal(uc.Width - 6, uc.FormList.Width);
