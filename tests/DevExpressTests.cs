@@ -5,8 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -117,64 +115,41 @@ namespace ValdaTor.Tests
             f.Close();
         }
 
-        // FormFillinUC: guide column on the right, tabbed documents in the rest with a 3-px margin.
-        class FillinLike : UserControl
+        // FormFillinUC: guide column on the right, the tabbed documents in the rest with a 3-px margin,
+        // one of them in front; the layout of dpGridForm runs only at that exact width.
+        [Fact]
+        public void FillinDocksItsPanelsAsItsLayoutExpects()
         {
-            public DockPanel Guide = new DockPanel(), Tip = new DockPanel(), GridForm = new DockPanel(), FormList = new DockPanel();
-            public ControlContainer TipArea = new ControlContainer();
-            public DocumentManager Docs;
-
-            public FillinLike()
+            using (var db = new TestDb())
+            using (var f = new Form { AutoScaleMode = AutoScaleMode.None })
             {
-                var components = new System.ComponentModel.Container();
-                Docs = new DocumentManager(components);
-                var view = new TabbedView(components);
-                var group = new DocumentGroup(components);
-                Document d1 = new Document(components) { ControlName = "GridForm" }, d2 = new Document(components) { ControlName = "FormList" };
-                var dock = new DockManager(components);
-                Docs.ContainerControl = this; Docs.View = view;
-                view.Documents.AddRange(new DevExpress.XtraBars.Docking2010.Views.BaseDocument[] { d2, d1 });
-                group.Items.AddRange(new[] { d1, d2 });
-                view.DocumentGroups.AddRange(new[] { group });
-                dock.Form = this;
-                dock.RootPanels.AddRange(new[] { Guide, GridForm, FormList });
-                Guide.Controls.Add(Tip);
-                Guide.Dock = DockingStyle.Right; Guide.Size = new Size(200, 598);
-                Tip.Controls.Add(TipArea); Tip.Dock = DockingStyle.Fill; Tip.Text = "填报提示";
-                GridForm.Name = "GridForm"; GridForm.DockedAsTabbedDocument = true; GridForm.Controls.Add(new ControlContainer());
-                FormList.Name = "FormList"; FormList.DockedAsTabbedDocument = true; FormList.Controls.Add(new ControlContainer());
-                Size = new Size(904, 598);
-                Controls.Add(new Panel { Dock = DockStyle.Fill });
-                Controls.Add(Guide);
-                ((System.ComponentModel.ISupportInitialize)Docs).EndInit();
-                ((System.ComponentModel.ISupportInitialize)dock).EndInit();
+                var host = new Panel { Size = new Size(904, 598) };
+                var uc = new ValdaTor.Panels.FormFillinUC { Dock = DockStyle.Fill };
+                uc.setDataModel(new etiDataModel(db.Path_, 1));
+                f.Controls.Add(host);
+                host.Controls.Add(uc);
+                f.Show();
+                Control C(string name) => uc.Controls.Find(name, true).Single();
+                Control grid = C("dpGridForm"), list = C("dpFormList"), guide = C("panelContainer1");
+
+                uc.iniPanelLayout(7); Application.DoEvents();
+                Assert.True(list.Visible && !grid.Visible);
+                Assert.Equal(host.Width - guide.Width - 6, list.Width);
+                Assert.Equal(23, C("dockPanel2_Container").Top);   // below the caption of 填报提示
+                var front = All(list).OfType<ValdaTor.Panels.FormFillinFrontPanelUC>().Single();
+                Assert.True(front.Visible && front.Width > 0);
+
+                uc.tvFormCatNodeSelected("A107050"); Application.DoEvents();
+                Assert.True(grid.Visible && !list.Visible);
+                Assert.Equal(host.Width - guide.Width - 6, grid.Width);
+
+                ((DevExpress.XtraBars.Docking.DockPanel)guide).Visibility = DockVisibility.Hidden; Application.DoEvents();
+                Assert.Equal(host.Width - 6, grid.Width);
             }
         }
 
-        [Fact]
-        public void DockedPanelsAreLaidOutAsFormFillinUCExpects()
-        {
-            var uc = new FillinLike { Dock = DockStyle.Fill };
-            var f = new Form { AutoScaleMode = AutoScaleMode.None };
-            var host = new Panel { Size = new Size(904, 598) };
-            f.Controls.Add(host);
-            host.Controls.Add(uc);
-            var front = new UserControl { Size = new Size(300, 100) };
-            uc.FormList.Controls.Add(front);
-            f.Show(); Application.DoEvents();
-            Assert.True(uc.GridForm.Visible);   // the group's first document
-            Assert.Equal(uc.Parent.Width - uc.Guide.Width - 6, uc.GridForm.Width);
-            Assert.Equal(new Rectangle(4, 23, 192, 571), uc.TipArea.Bounds);
-
-            uc.FormList.Show(); uc.Docs.View.ActivateDocument(uc.FormList); uc.GridForm.Hide(); Application.DoEvents();
-            Assert.Equal(uc.FormList.Bounds, uc.GridForm.Bounds);
-            Assert.Same(uc.FormList, front.Parent.Parent);   // in the panel's container
-            Assert.True(front.Visible);
-
-            uc.Guide.Visibility = DockVisibility.Hidden; Application.DoEvents();
-            Assert.Equal(uc.Width - 6, uc.FormList.Width);
-            f.Close();
-        }
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         [Fact]
         public void MessageBoxReturnsTheAnswer()
