@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -85,6 +86,29 @@ namespace ValdaTor.Tests
             f.menuClick(6);
             Assert.True(w.Visible);
             Assert.False(w.clbForms.GetItemChecked(1));
+        }
+
+        [Fact]
+        public void MainReturnIsOpenedFromItsListCalculatedAndSaved()
+        {
+            f.aceAccountingDataClick();
+            Application.DoEvents();
+            var list = (DataGridView)f.formFillinUC.Controls.Find("dgvFormListByCatID", true)[0];
+            int r = list.Rows.Cast<DataGridViewRow>().First(x => "A100000".Equals(x.Cells["formCode"].Value)).Index;
+            // a click on the form's title opens it (the list reaches FormFillinUC five parents up)
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(1, r) });
+            var grid = (DataGridView)f.formFillinUC.Controls.Find("dgvFormFillin", true)[0];
+            etiForm.itemDataEntry line3 = f.formDM.getItemDataEntryByItemID(3), line13 = f.formDM.getItemDataEntryByItemID(13);
+            grid.Rows[line3.gridViewRow - 1].Cells[line3.gridViewCol - 1].Value = "50";
+            var ok = new Timer { Interval = 50 };
+            ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.OK; };
+            ok.Start();
+            ((Button)f.formFillinUC.Controls.Find("btnDataEntryUpdate", true)[0]).PerformClick();
+            ok.Stop();
+            Assert.Equal(-50m, line13.valueReal);
+            Assert.Equal(etiDataModel.formValidEnum.saved, f.formDM.etiFormCat[2].etiForms[0].formValid);
+            Assert.StartsWith("已保存 1 张", f.lblNum.Text);
+            Assert.Equal("-50", Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=13")).ToString("0"));
         }
 
         [Fact]
