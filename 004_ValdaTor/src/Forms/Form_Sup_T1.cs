@@ -334,6 +334,10 @@ namespace ValdaTor.Forms
             {
                 DialogResult = DialogResult.No;
             }
+            // A cell still being edited is committed before the grids are read.
+            dgvBookSum.EndEdit();
+            dgvSalary.EndEdit();
+            dgvTaxAdjust.EndEdit();
             //***************************
             //写入参数数据项到
             //***************************
@@ -344,11 +348,8 @@ namespace ValdaTor.Forms
             formDM.updateUserDataEntryByFormIndex(9, formIdx);
 
             // Unbinding after the write-back drops the copied tables.
-            dgvBookSum.EndEdit();
             dgvBookSum.DataSource = null;
-            dgvSalary.EndEdit();
             dgvSalary.DataSource = null;
-            dgvTaxAdjust.EndEdit();
             dgvTaxAdjust.DataSource = null;
         }
         /// <summary>

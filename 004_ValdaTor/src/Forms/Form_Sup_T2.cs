@@ -256,10 +256,9 @@ namespace ValdaTor.Forms
             {
                 foreach (etiForm.itemDataEntry curItem in formDM.etiFormCat[9].etiForms[formIdx].descEntryList)
                 {
-                    // For form 49, gridViewCol is used as a 0-based index, so the description
-                    // lands one column to the right of where other forms place it.
+                    // gridViewCol is 1-based for every form, form 49 included.
                     if(formID == 49)     // 汇算补缴
-                        dgvSupForm.Rows[curItem.gridViewRow - 1].Cells[curItem.gridViewCol].Value = curItem.valueStr;
+                        dgvSupForm.Rows[curItem.gridViewRow - 1].Cells[curItem.gridViewCol-1].Value = curItem.valueStr;
                     else 
                         dgvSupForm.Rows[curItem.gridViewRow - 1].Cells[curItem.gridViewCol-1].Value = curItem.valueStr;
 
@@ -313,10 +312,10 @@ namespace ValdaTor.Forms
             }
 
             // This reads the grid while it is still bound, so it must stay before DataSource is
-            // cleared.
+            // cleared; EndEdit first commits a cell still being edited.
+            this.dgvSupForm.EndEdit();
             dataEntryUpdate(formIdx);
             formDM.updateUserDataEntryByFormIndex(9, formIdx);
-            this.dgvSupForm.EndEdit();
             this.dgvSupForm.DataSource = null;
         }
     }

@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ValdaTor.Forms;
+using ValdaTor.Panels;
+using Xunit;
+
+namespace ValdaTor.Tests
+{
+    /// <summary>Helper dialogs opened from the fill screen of the main window, on a fresh dbtax.db under a
+    /// temporary application-data root. A timer plays the user inside each modal dialog (act) and answers
+    /// its closing question (reply).</summary>
+    public class DialogTests : IDisposable
+    {
+        readonly TestDb db = new TestDb();
+        readonly string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        readonly Timer answer = new Timer { Interval = 50 };
+        readonly Form main = new Form();
+        etiDataModel dm;
+        Action<Form> act = f => f.Close();
+        DialogResult reply = DialogResult.Yes;
+
+        public DialogTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", db.Dir);
+            string sources = Path.Combine(db.Dir, "TaxAssist", "Sources");
+            Directory.CreateDirectory(sources);
+            File.Copy(db.Path_, Path.Combine(sources, "dbtax.db"));
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    if (f is Form_Sup_T1 || f is Form_Sup_T2 || f is Form_Memo || f is Form_MiniCorp) { var a = act; act = x => { }; f.BeginInvoke((Action)(() => a(f))); }
+                    else f.DialogResult = reply;
+            };
+            answer.Start();
+            dm = new etiDataModel(Path.Combine(sources, "dbtax.db"), 1);
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            main.Dispose();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfig);
+            db.Dispose();
+        }
+
+        static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
+
+        static void Click(DataGridView g, int row, int col, string what = "OnCellClick") =>
+            typeof(DataGridView).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+
+        /// <summary>Types a value into a cell and leaves it, as the user does.</summary>
+        static void Type(DataGridView g, int row, int col, string text)
+        {
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.CurrentCell = g[0, row];
+        }
+
+        static void Dump(DataGridView d) { foreach (DataGridViewRow r in d.Rows) Console.WriteLine(d.Name + ": " + string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))); }
+
+        [Fact]
+        public void WageTable()
+        {
+            var t1 = new Form_Sup_T1();
+            t1.setDataModel(dm);
+            t1.loadFormItemsDTbyFormIdx(45);
+            act = f =>
+            {
+                var book = Find<DataGridView>(f, "dgvBookSum");
+                var sal = Find<DataGridView>(f, "dgvSalary");
+                Type(book, 0, 2, "1000");
+                Type(book, 1, 2, "500");
+                Type(sal, 0, 2, "1200");
+                book.CurrentCell = book[2, 2]; book.BeginEdit(true); book.EditingControl.Text = "77";
+                foreach (DataGridView d in new[] { book, sal, Find<DataGridView>(f, "dgvTaxAdjust") }) Dump(d);
+                f.Close();
+            };
+            Console.WriteLine(t1.ShowDialog());
+            foreach (var it in dm.etiFormCat[9].etiForms[1].dataEntryList) Console.Write(it.itemID + "=" + it.valueReal + " ");
+        }
+
+        [Fact]
+        public void SupT2()
+        {
+            var t2 = new Form_Sup_T2();
+            t2.setDataModel(dm);
+            t2.loadFormItemsDTbyFormIdx(49);
+            act = f =>
+            {
+                var g = Find<DataGridView>(f, "dgvSupForm");
+                Dump(g);
+                Type(g, 0, 2, "1000");
+                Type(g, 1, 2, "500");
+                g.CurrentCell = g[2, 2]; g.BeginEdit(true); g.EditingControl.Text = "77";
+                Dump(g);
+                f.Close();
+            };
+            Console.WriteLine(t2.ShowDialog());
+            foreach (var it in dm.etiFormCat[9].etiForms[5].dataEntryList) Console.Write(it.itemID + "=" + it.valueReal + " ");
+        }
+
+        [Fact]
+        public void Memo()
+        {
+            var m = new Form_Memo();
+            m.setDataModel(dm);
+            m.setMemoItemID(4, 0, 445);
+            act = f =>
+            {
+                var g = Find<DataGridView>(f, "dgvSupForm");
+                Dump(g);
+                Find<Button>(f, "btnAddMemo").PerformClick();
+                Type(g, 0, 8, "100");
+                Type(g, 1, 8, "23.5");
+                Dump(g);
+                f.Close();
+            };
+            Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
+            Console.WriteLine(db.Scalar("select group_concat(amount) from eti_user_item_memo"));
+            act = f =>
+            {
+                var g = Find<DataGridView>(f, "dgvSupForm");
+                Dump(g);
+                g.CurrentCell = g[8, 0];
+                Find<Button>(f, "btnRemoveMemo").PerformClick();
+                Dump(g);
+                f.Close();
+            };
+            Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
+        }
+    }
+}
