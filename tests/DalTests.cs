@@ -26,11 +26,11 @@ namespace ValdaTor.Tests
         {
             using (var db = new TestDb())
             {
-                // shipped data: item 1 is A100000 (主表) line 1 at D4
+                // shipped data: item 1 is A100000 line 1 at D4
                 var dal = new UserDataEntryDAL();
                 dal.InsertDataEntry(db.Con, new UserDataEntry { Dataset = new UserDataset { DatasetId = 7 }, Item = new FormItem { ItemId = 1 }, ItemValue = "100", RetrieveType = 1 });
                 Assert.Equal("100", dal.GetDataEntryByItemId(db.Con, 1).ItemValue);
-                var cells = dal.GetDataEntryByFormName(db.Con, "主表", 7);
+                var cells = dal.GetDataEntryByFormName(db.Con, "A100000", 7);
                 Assert.Equal("100", Assert.Single(cells).CellValue);
 
                 // the Access path inserts once, then updates the same row
