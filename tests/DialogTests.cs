@@ -32,7 +32,7 @@ namespace ValdaTor.Tests
             answer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    if (f is Form_Sup_T1 || f is Form_Sup_T2 || f is Form_Memo || f is Form_MiniCorp) { var a = act; act = x => { }; f.BeginInvoke((Action)(() => a(f))); }
+                    if (f is Form_Sup_T1 || f is Form_Sup_T2 || f is Form_Memo || f is Form_MiniCorp) { var a = act; act = x => { }; f.BeginInvoke((Action)(() => { try { a(f); } catch (Exception x) { Console.WriteLine(x); f.Close(); } })); }
                     else f.DialogResult = reply;
             };
             answer.Start();
@@ -110,7 +110,7 @@ namespace ValdaTor.Tests
         {
             var m = new Form_Memo();
             m.setDataModel(dm);
-            m.setMemoItemID(4, 0, 445);
+            m.setMemoItemID(4, 0, 979);
             act = f =>
             {
                 var g = Find<DataGridView>(f, "dgvSupForm");
@@ -133,6 +133,58 @@ namespace ValdaTor.Tests
                 f.Close();
             };
             Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
+        }
+
+        [Fact]
+        public void Mini()
+        {
+            dm.setItemValueByItemID(300000m, 23);
+            var m = new Form_MiniCorp();
+            m.setDataModel(dm);
+            act = f => { foreach (var t in f.Controls.Find("TB_A107040C4", true).Concat(f.Controls.Find("TB_A107040C5", true)).Concat(f.Controls.Find("lblWarning", true))) Console.WriteLine(t.Name + "=" + t.Text + " " + t.Visible); Console.WriteLine(Find<DateTimePicker>(f, "dtp").Text); f.Close(); };
+            Console.WriteLine(m.ShowDialog() + " " + dm.getItemDataEntryByItemID(5956).valueReal + " " + dm.getItemDataEntryByItemID(5957).valueReal);
+        }
+
+        [Fact]
+        public void Preview()
+        {
+            var p = new FormPreview();
+            p.setDataModel(dm);
+            foreach (string code in new[] { "A107041", "A105050", "A107041", "A100000" })
+            {
+                p.loadFormSelected(code);
+                p.Show();
+                Application.DoEvents();
+                var g = Find<DataGridView>(p, "dgvFormFillin");
+                var top = Find<Panel>(p, "pnlTopBanner");
+                Console.WriteLine(code + " enabled=" + g.Enabled + " top=" + string.Join(",", top.Controls.Cast<Control>().Select(c => c.GetType().Name)) + " h=" + top.Height
+                    + " r0=" + string.Join("|", g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value + (c.ReadOnly ? "*" : "") + c.GetType().Name.Substring(12, 3)))
+                    + " r4=" + string.Join("|", g.Rows[Math.Min(4, g.Rows.Count - 1)].Cells.Cast<DataGridViewCell>().Select(c => c.Value + (c.ReadOnly ? "*" : "") + c.GetType().Name.Substring(12, 3)))
+                    + " hidden=" + g.Rows.Cast<DataGridViewRow>().Count(r => !r.Visible));
+                Find<Button>(p, "btnOK").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void Kmye()
+        {
+            string book = Path.Combine(db.Dir, "b.LanraniaInc");
+            using (var con = new System.Data.SQLite.SQLiteConnection("Data Source=" + book))
+            {
+                con.Open();
+                new System.Data.SQLite.SQLiteCommand("CREATE TABLE cw_余额发生额表(科目编码 TEXT,科目名称 TEXT,方向 TEXT,期初余额 REAL,期末余额 REAL,累计借方 REAL,累计贷方 REAL);INSERT INTO cw_余额发生额表 VALUES('1122','应收账款','借',500,572,120,48),('1001','库存现金','借',10,12,2,0)", con).ExecuteNonQuery();
+            }
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            DataTable t = new DAL.AccsGetKmyeDAL().GetKmye(book, "auditdas.mdw");
+            var k = new Form_KMYE(t);
+            k.Show();
+            Application.DoEvents();
+            var grid = k.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+            var dgv = grid.Controls.OfType<DataGridView>().First();
+            Dump(dgv);
+            dgv.CurrentCell = dgv[1, 0];
+            grid.ContextMenuStrip.Items[0].PerformClick();
+            Console.WriteLine("clip=" + Clipboard.GetText());
         }
     }
 }

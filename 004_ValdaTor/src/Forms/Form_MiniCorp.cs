@@ -47,10 +47,10 @@ namespace ValdaTor.Forms
             // The picker's displayed text is parsed back with the current culture, so its display
             // format must stay parseable by Convert.ToDateTime.
             DateTime time = Convert.ToDateTime(text);
-            // Income strictly between 200000 and 300000 picks both rates by founding month. For
-            // example, 250000 founded in March 2015 gives 250000 × 0.08 = 20000 and 250000 × 0.045
-            // = 11250.
-            if ((Convert.ToDecimal(this.TB_A10000D26.Text) < 300000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 200000M))
+            // Income above 200000 up to 300000 (the limits themselves qualify) picks both rates by
+            // founding month. For example, 250000 founded in March 2015 gives 250000 × 0.08 = 20000
+            // and 250000 × 0.045 = 11250.
+            if ((Convert.ToDecimal(this.TB_A10000D26.Text) <= 300000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 200000M))
             {
                 if (time < Convert.ToDateTime("2015-1-31 23:59:29"))
                 {
@@ -103,12 +103,12 @@ namespace ValdaTor.Forms
                     this.TB_A107040C5.Text = (Convert.ToDecimal(this.TB_A10000D26.Text) * 0.15M).ToString();
                 }
             }
-            else if (((Convert.ToDecimal(this.TB_A10000D26.Text) < 200000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 0M)) && (time < Convert.ToDateTime("2015-9-30 23:59:29")))
+            else if (((Convert.ToDecimal(this.TB_A10000D26.Text) <= 200000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 0M)) && (time < Convert.ToDateTime("2015-9-30 23:59:29")))
             {
                 this.TB_A107040C4.Text = (Convert.ToDecimal(this.TB_A10000D26.Text) * 0.15M).ToString();
                 this.TB_A107040C5.Text = (Convert.ToDecimal(this.TB_A10000D26.Text) * 0.15M).ToString();
             }
-            else if (((Convert.ToDecimal(this.TB_A10000D26.Text) < 300000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 0M)) && (time > Convert.ToDateTime("2015-9-30 23:59:29")))
+            else if (((Convert.ToDecimal(this.TB_A10000D26.Text) <= 300000M) && (Convert.ToDecimal(this.TB_A10000D26.Text) > 0M)) && (time > Convert.ToDateTime("2015-9-30 23:59:29")))
             {
                 this.TB_A107040C4.Text = (Convert.ToDecimal(this.TB_A10000D26.Text) * 0.15M).ToString();
                 this.TB_A107040C5.Text = (Convert.ToDecimal(this.TB_A10000D26.Text) * 0.15M).ToString();

@@ -145,6 +145,8 @@ namespace ValdaTor.Panels
             // fire.
             pnlDataGridView.AutoScrollPosition = new System.Drawing.Point(0, 0);
             xscPanel_SizeChanged(null, null);
+            // Shown fires only at the first display; a reused window is formatted here.
+            if (this.IsHandleCreated) FormPreview_Shown(null, null);
         }
 
         /// <summary>
@@ -833,10 +835,10 @@ namespace ValdaTor.Panels
         }
 
         /// <summary>
-        /// Shown is raised only the first time the form is displayed. The row hiding, drop-down
-        /// cells and cell formatting below run at that moment, using whatever catIdx and formIdx
-        /// loadFormSelected had set by then. Nothing here is inside a try block, so an index error
-        /// propagates to the caller.
+        /// Shown is raised only the first time the form is displayed; later loadFormSelected calls
+        /// run this directly. The row hiding, drop-down cells and cell formatting below use the
+        /// catIdx and formIdx loadFormSelected set. Nothing here is inside a try block, so an
+        /// index error propagates to the caller.
         /// </summary>
         private void FormPreview_Shown(object sender, EventArgs e)
         {
