@@ -116,23 +116,31 @@ namespace ValdaTor.Tests
                 var g = Find<DataGridView>(f, "dgvSupForm");
                 Dump(g);
                 Find<Button>(f, "btnAddMemo").PerformClick();
+                Dump(g);
+                foreach (DataRow r in ((DataTable)g.DataSource).Rows) Console.WriteLine("DT: " + string.Join("|", r.ItemArray));
+                foreach (DataGridViewRow r in g.Rows) Console.WriteLine("RO: " + string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.ReadOnly)));
                 Type(g, 0, 8, "100");
                 Type(g, 1, 8, "23.5");
                 Dump(g);
                 f.Close();
             };
             Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
-            Console.WriteLine(db.Scalar("select group_concat(amount) from eti_user_item_memo"));
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(db.Dir, "TaxAssist", "Sources", "dbtax.db"))) { c.Open(); Console.WriteLine("DB " + new System.Data.SQLite.SQLiteCommand("select group_concat(amount) from eti_user_item_memo", c).ExecuteScalar()); }
             act = f =>
             {
                 var g = Find<DataGridView>(f, "dgvSupForm");
                 Dump(g);
                 g.CurrentCell = g[8, 0];
                 Find<Button>(f, "btnRemoveMemo").PerformClick();
+                Console.WriteLine("edit " + g.IsCurrentCellInEditMode + " " + g.EditingControl?.Text);
                 Dump(g);
+                foreach (DataRow r in ((DataTable)g.DataSource).Rows) Console.WriteLine("DT: " + string.Join("|", r.ItemArray));
+                Console.WriteLine("cur " + g.CurrentCellAddress);
                 f.Close();
+                Console.WriteLine("closed " + ((Form_Memo)f).itemValue + " " + f.Visible);
             };
             Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(db.Dir, "TaxAssist", "Sources", "dbtax.db"))) { c.Open(); Console.WriteLine("DB " + new System.Data.SQLite.SQLiteCommand("select group_concat(amount) from eti_user_item_memo", c).ExecuteScalar()); }
         }
 
         [Fact]

@@ -49,9 +49,10 @@ namespace ValdaTor
         public static string[][] tblColCaption = Enumerable.Range(0, 51).Select(i => i == 50 ? memoCaption : new string[0]).ToArray();
 
         /// <summary>
-        /// 双击打开辅助计算表的数据项 {formID, itemID, ...}：A105000 第16行“业务招待费支出”账载金额。
+        /// 双击打开辅助计算表的数据项 {formID, itemID, ...}：A105000 第16行“业务招待费支出”账载金额；
+        /// A107015 第26行（第7类，Form_7015）。
         /// </summary>
-        public static int[][] sFormItemList = { new[] { 11, 979 } };
+        public static int[][] sFormItemList = { new[] { 11, 979 }, new[] { 51, 6459 } };
 
         /// <summary>隐藏的表格行 {formID, 行(1起), 表格行数须大于}：主表第 39 行未使用。</summary>
         public static int[][] hideLineNo = { new[] { 4, 39, 38 } };

@@ -179,6 +179,9 @@ namespace ValdaTor.Forms
                 dgvSupForm.Height = dgvSupForm.ColumnHeadersHeight + ht + 4;
 
                 //设置合计行数据格式
+                // Mono's grid appends a row for an inserted entry and keeps the old total row's
+                // lock on the row now above it, so every row is unlocked before the last is locked.
+                foreach (DataGridViewRow r in dgvSupForm.Rows) foreach (DataGridViewCell c in r.Cells) c.ReadOnly = false;
                 for (int i = 0; i < dgvSupForm.Columns.Count; i++)
                 {
                     // The total row is computed, so all of its cells are read-only.
@@ -309,6 +312,7 @@ namespace ValdaTor.Forms
                     {
                         try
                         {
+                            dgvSupForm.CurrentCell = null;
                             itemMemoDT.Rows.RemoveAt(rowID);
                         }
                         catch (Exception ex)

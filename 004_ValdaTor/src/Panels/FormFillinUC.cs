@@ -1248,6 +1248,14 @@ namespace ValdaTor.Panels
                     dgvFormFillin.Rows[1].Cells[2].Value = (decimal)formDM.getItemDataEntryByItemID(5957).valueReal;
                 }
             }
+            else if (formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].formID == 4
+                && (e.RowIndex == 36 || e.RowIndex == 37) && e.ColumnIndex == 1)
+            {
+                // A100000 lines 37 and 38 open the settlement tables 50 (汇算退税) and 49 (汇算补缴);
+                // the dialog saves its entries itself.
+                frmSup2.loadFormItemsDTbyFormIdx(e.RowIndex == 36 ? 50 : 49);
+                frmSup2.ShowDialog();
+            }
 
         }
 
@@ -2860,6 +2868,13 @@ namespace ValdaTor.Panels
                 dgvFormFillin.Rows[0].Cells[1].Style.Font = new Font("SimSun", 9, FontStyle.Underline);//formatBlueItems
                 dgvFormFillin.Rows[1].Cells[1].Style.ForeColor = System.Drawing.SystemColors.Highlight;//formatBlueItems
                 dgvFormFillin.Rows[1].Cells[1].Style.Font = new Font("SimSun", 9, FontStyle.Underline);//formatBlueItems
+            }
+            else if (formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].formID == 4)
+            {
+                dgvFormFillin.Rows[36].Cells[1].Style.ForeColor = System.Drawing.SystemColors.Highlight;//formatBlueItems
+                dgvFormFillin.Rows[36].Cells[1].Style.Font = new Font("SimSun", 9, FontStyle.Underline);//formatBlueItems
+                dgvFormFillin.Rows[37].Cells[1].Style.ForeColor = System.Drawing.SystemColors.Highlight;//formatBlueItems
+                dgvFormFillin.Rows[37].Cells[1].Style.Font = new Font("SimSun", 9, FontStyle.Underline);//formatBlueItems
             }
             else if (formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].formID == 17)
             {
