@@ -1,198 +1,268 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using ValdaTor.Forms;
 using ValdaTor.Panels;
 using Xunit;
 
 namespace ValdaTor.Tests
 {
-    /// <summary>Helper dialogs opened from the fill screen of the main window, on a fresh dbtax.db under a
-    /// temporary application-data root. A timer plays the user inside each modal dialog (act) and answers
-    /// its closing question (reply).</summary>
+    /// <summary>The helper dialogs of the fill screen, reached from the main window on a fresh dbtax.db where
+    /// GetURL looks for it. A timer plays the user: inside the next helper dialog it runs act, and it answers
+    /// every message box with reply, keeping its text in said.</summary>
     public class DialogTests : IDisposable
     {
         readonly TestDb db = new TestDb();
-        readonly string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        readonly string cfg;
+        readonly mainForm main;
         readonly Timer answer = new Timer { Interval = 50 };
-        readonly Form main = new Form();
-        etiDataModel dm;
-        Action<Form> act = f => f.Close();
+        readonly List<string> said = new List<string>();
+        Action<Form> act;
         DialogResult reply = DialogResult.Yes;
 
         public DialogTests()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", db.Dir);
-            string sources = Path.Combine(db.Dir, "TaxAssist", "Sources");
-            Directory.CreateDirectory(sources);
-            File.Copy(db.Path_, Path.Combine(sources, "dbtax.db"));
+            cfg = Path.Combine(db.Dir, "cfg");
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "Sources"));
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "KMDY", "Files"));
+            File.Copy(db.Path_, Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", cfg);
             answer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    if (f is Form_Sup_T1 || f is Form_Sup_T2 || f is Form_Memo || f is Form_MiniCorp) { var a = act; act = x => { }; f.BeginInvoke((Action)(() => { try { a(f); } catch (Exception x) { Console.WriteLine(x); f.Close(); } })); }
-                    else f.DialogResult = reply;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)));
+                        f.DialogResult = reply;
+                    }
+                    else if (act != null)
+                    {
+                        // Run outside the tick, so that the dialog's own question is answered meanwhile.
+                        var a = act;
+                        act = null;
+                        f.BeginInvoke((Action)(() => { a(f); f.Close(); }));
+                    }
             };
             answer.Start();
-            dm = new etiDataModel(Path.Combine(sources, "dbtax.db"), 1);
+            main = new mainForm();
             main.Show();
+            Application.DoEvents();
         }
 
         public void Dispose()
         {
             answer.Dispose();
+            main.Close();
             main.Dispose();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfig);
+            SQLiteConnection.ClearAllPools();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
             db.Dispose();
+        }
+
+        object Scalar(string sql)
+        {
+            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db")))
+            {
+                con.Open();
+                return new SQLiteCommand(sql, con).ExecuteScalar();
+            }
         }
 
         static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
 
-        static void Click(DataGridView g, int row, int col, string what = "OnCellClick") =>
-            typeof(DataGridView).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+        /// <summary>Opens a form from the main window's navigation entry and the fill screen.</summary>
+        DataGridView Open(int menu, string code)
+        {
+            main.menuClick(menu);
+            main.formFillinUC.tvFormCatNodeSelected(code);
+            Application.DoEvents();
+            return Find<DataGridView>(main.formFillinUC, "dgvFormFillin");
+        }
 
-        /// <summary>Types a value into a cell and leaves it, as the user does.</summary>
-        static void Type(DataGridView g, int row, int col, string text)
+        /// <summary>A click (or double click) on a cell, as the grid raises it.</summary>
+        static void Click(DataGridView g, int row, int col, string how = "OnCellClick") =>
+            typeof(DataGridView).GetMethod(how, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+
+        /// <summary>Types into a cell; unless told to stay, leaves it for the first cell of the row.</summary>
+        static void Type(DataGridView g, int row, int col, string text, bool stay = false)
         {
             g.CurrentCell = g[col, row];
             g.BeginEdit(true);
             g.EditingControl.Text = text;
-            g.CurrentCell = g[0, row];
+            if (!stay) g.CurrentCell = g[0, row];
         }
 
-        static void Dump(DataGridView d) { foreach (DataGridViewRow r in d.Rows) Console.WriteLine(d.Name + ": " + string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))); }
+        string Cell(DataGridView g, int itemID)
+        {
+            etiForm.itemDataEntry it = main.formDM.getItemDataEntryByItemID(itemID);
+            return Convert.ToString(g[it.gridViewCol - 1, it.gridViewRow - 1].Value);
+        }
 
         [Fact]
-        public void WageTable()
+        public void WageTableResultsComeBackIntoA105050()
         {
-            var t1 = new Form_Sup_T1();
-            t1.setDataModel(dm);
-            t1.loadFormItemsDTbyFormIdx(45);
+            DataGridView g = Open(1, "A105050");
             act = f =>
             {
                 var book = Find<DataGridView>(f, "dgvBookSum");
-                var sal = Find<DataGridView>(f, "dgvSalary");
                 Type(book, 0, 2, "1000");
-                Type(book, 1, 2, "500");
-                Type(sal, 0, 2, "1200");
-                book.CurrentCell = book[2, 2]; book.BeginEdit(true); book.EditingControl.Text = "77";
-                foreach (DataGridView d in new[] { book, sal, Find<DataGridView>(f, "dgvTaxAdjust") }) Dump(d);
-                f.Close();
+                Type(book, 4, 2, "400");
+                Type(book, 1, 2, "77", stay: true);
             };
-            Console.WriteLine(t1.ShowDialog());
-            foreach (var it in dm.etiFormCat[9].etiForms[1].dataEntryList) Console.Write(it.itemID + "=" + it.valueReal + " ");
+            Click(g, 0, 1);
+            // The caller copies items 5306 and 5310 of form 44 into A105050's items 872 and 875.
+            Assert.Equal(main.formDM.getItemDataEntryByItemID(5306).valueReal.ToString("N2"), Cell(g, 872));
+            Assert.Equal(main.formDM.getItemDataEntryByItemID(5310).valueReal.ToString("N2"), Cell(g, 875));
+            Assert.NotEqual("0.00", Cell(g, 872));
+            // The cell still being edited when the dialog closed is saved too, and so is the total.
+            Assert.Equal(77m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5307")));
+            Assert.Equal(1477m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5312")));
+
+            // No leaves A105050 as it was.
+            string before = Cell(g, 872);
+            reply = DialogResult.No;
+            act = f => Type(Find<DataGridView>(f, "dgvBookSum"), 0, 2, "5");
+            Click(g, 0, 1);
+            Assert.Equal(before, Cell(g, 872));
         }
 
         [Fact]
-        public void SupT2()
+        public void SettlementTablesOpenFromA100000AndSaveTheirEntries()
         {
-            var t2 = new Form_Sup_T2();
-            t2.setDataModel(dm);
-            t2.loadFormItemsDTbyFormIdx(49);
+            DataGridView g = Open(0, "A100000");
+            string[] amounts = null;
             act = f =>
             {
-                var g = Find<DataGridView>(f, "dgvSupForm");
-                Dump(g);
-                Type(g, 0, 2, "1000");
-                Type(g, 1, 2, "500");
-                g.CurrentCell = g[2, 2]; g.BeginEdit(true); g.EditingControl.Text = "77";
-                Dump(g);
-                f.Close();
+                var t = Find<DataGridView>(f, "dgvSupForm");
+                amounts = t.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToArray();
+                Type(t, 0, 2, "300");
+                Type(t, 1, 2, "200", stay: true);
             };
-            Console.WriteLine(t2.ShowDialog());
-            foreach (var it in dm.etiFormCat[9].etiForms[5].dataEntryList) Console.Write(it.itemID + "=" + it.valueReal + " ");
+            Click(g, 37, 1);
+            // Form 49 keeps its descriptions out of the amount column.
+            Assert.All(amounts, a => Assert.Equal("0.00", a));
+            Assert.Equal("300", Convert.ToString(Scalar("select group_concat(item_value) from eti_user_data_entry where dataset_id=1 and item_id=6284")));
+            Assert.Equal(200m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6289")));
+            Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6329")));
+
+            string title = null;
+            act = f => title = Find<Label>(f, "lblFormTitle").Text;
+            Click(g, 36, 1);
+            Assert.Equal(main.formDM.etiFormCat[9].etiForms.Single(x => x.formID == 50).formTitle, title);
         }
 
         [Fact]
-        public void Memo()
+        public void MemoRowsAreSavedReopenedAndTheirTotalLandsInTheCell()
         {
-            var m = new Form_Memo();
-            m.setDataModel(dm);
-            m.setMemoItemID(4, 0, 979);
+            DataGridView g = Open(1, "A105000");
             act = f =>
             {
-                var g = Find<DataGridView>(f, "dgvSupForm");
-                Dump(g);
+                var m = Find<DataGridView>(f, "dgvSupForm");
                 Find<Button>(f, "btnAddMemo").PerformClick();
-                Dump(g);
-                foreach (DataRow r in ((DataTable)g.DataSource).Rows) Console.WriteLine("DT: " + string.Join("|", r.ItemArray));
-                foreach (DataGridViewRow r in g.Rows) Console.WriteLine("RO: " + string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.ReadOnly)));
-                Type(g, 0, 8, "100");
-                Type(g, 1, 8, "23.5");
-                Dump(g);
-                f.Close();
+                Type(m, 0, 8, "100");
+                Type(m, 1, 8, "23.5");
             };
-            Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
-            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(db.Dir, "TaxAssist", "Sources", "dbtax.db"))) { c.Open(); Console.WriteLine("DB " + new System.Data.SQLite.SQLiteCommand("select group_concat(amount) from eti_user_item_memo", c).ExecuteScalar()); }
+            Click(g, 15, 2, "OnCellDoubleClick");
+            Assert.Equal("123.50", Cell(g, 979));
+
+            int rows = 0;
             act = f =>
             {
-                var g = Find<DataGridView>(f, "dgvSupForm");
-                Dump(g);
-                g.CurrentCell = g[8, 0];
+                var m = Find<DataGridView>(f, "dgvSupForm");
+                rows = m.Rows.Count;
+                m.CurrentCell = m[8, 0];
                 Find<Button>(f, "btnRemoveMemo").PerformClick();
-                Console.WriteLine("edit " + g.IsCurrentCellInEditMode + " " + g.EditingControl?.Text);
-                Dump(g);
-                foreach (DataRow r in ((DataTable)g.DataSource).Rows) Console.WriteLine("DT: " + string.Join("|", r.ItemArray));
-                Console.WriteLine("cur " + g.CurrentCellAddress);
-                f.Close();
-                Console.WriteLine("closed " + ((Form_Memo)f).itemValue + " " + f.Visible);
             };
-            Console.WriteLine(m.ShowDialog() + " " + m.itemValue);
-            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(db.Dir, "TaxAssist", "Sources", "dbtax.db"))) { c.Open(); Console.WriteLine("DB " + new System.Data.SQLite.SQLiteCommand("select group_concat(amount) from eti_user_item_memo", c).ExecuteScalar()); }
+            Click(g, 15, 2, "OnCellDoubleClick");
+            Assert.Equal(3, rows);
+            Assert.Equal("23.50", Cell(g, 979));
+            Assert.Equal(23.5m, Convert.ToDecimal(Scalar("select group_concat(amount) from eti_user_item_memo where dataset_id=1 and item_id=979")));
+            Assert.Contains("是否确认移除第1行记录？", said);
+
+            // A category-7 item opens Form_7015.
+            g = Open(3, "A107015");
+            Form shown = null;
+            act = f => { shown = f; Type(Find<DataGridView>(f, "dgvSupForm"), 0, 8, "88"); };
+            Click(g, 25, 2, "OnCellDoubleClick");
+            Assert.IsType<Form_7015>(shown);
+            Assert.Equal("88.00", Cell(g, 6459));
+            Assert.Equal(88m, Convert.ToDecimal(Scalar("select amount from eti_user_item_memo where item_id=6459")));
         }
 
         [Fact]
-        public void Mini()
+        public void SmallProfitReliefFromA100000Line23IntoA107040()
         {
-            dm.setItemValueByItemID(300000m, 23);
-            var m = new Form_MiniCorp();
-            m.setDataModel(dm);
-            act = f => { foreach (var t in f.Controls.Find("TB_A107040C4", true).Concat(f.Controls.Find("TB_A107040C5", true)).Concat(f.Controls.Find("lblWarning", true))) Console.WriteLine(t.Name + "=" + t.Text + " " + t.Visible); Console.WriteLine(Find<DateTimePicker>(f, "dtp").Text); f.Close(); };
-            Console.WriteLine(m.ShowDialog() + " " + dm.getItemDataEntryByItemID(5956).valueReal + " " + dm.getItemDataEntryByItemID(5957).valueReal);
+            // 300000 is the upper limit and still qualifies.
+            main.formDM.setItemValueByItemID(300000m, 23);
+            DataGridView g = Open(3, "A107040");
+            act = f => { };
+            Click(g, 0, 1);
+            Assert.Equal(45000m, main.formDM.getItemDataEntryByItemID(5956).valueReal);
+            Assert.Equal(45000m, main.formDM.getItemDataEntryByItemID(5957).valueReal);
+            Assert.Equal(45000m, Convert.ToDecimal(g[2, 0].Value));
+            Assert.Equal(45000m, Convert.ToDecimal(g[2, 1].Value));
         }
 
         [Fact]
-        public void Preview()
+        public void PreviewIsReadOnlyAndFormattedOnEveryOpening()
         {
             var p = new FormPreview();
-            p.setDataModel(dm);
-            foreach (string code in new[] { "A107041", "A105050", "A107041", "A100000" })
+            p.setDataModel(main.formDM);
+            var g = Find<DataGridView>(p, "dgvFormFillin");
+            var top = Find<Panel>(p, "pnlTopBanner");
+            foreach (string code in new[] { "A107041", "A105050", "A100000", "A107041" })
             {
                 p.loadFormSelected(code);
                 p.Show();
                 Application.DoEvents();
-                var g = Find<DataGridView>(p, "dgvFormFillin");
-                var top = Find<Panel>(p, "pnlTopBanner");
-                Console.WriteLine(code + " enabled=" + g.Enabled + " top=" + string.Join(",", top.Controls.Cast<Control>().Select(c => c.GetType().Name)) + " h=" + top.Height
-                    + " r0=" + string.Join("|", g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value + (c.ReadOnly ? "*" : "") + c.GetType().Name.Substring(12, 3)))
-                    + " r4=" + string.Join("|", g.Rows[Math.Min(4, g.Rows.Count - 1)].Cells.Cast<DataGridViewCell>().Select(c => c.Value + (c.ReadOnly ? "*" : "") + c.GetType().Name.Substring(12, 3)))
-                    + " hidden=" + g.Rows.Cast<DataGridViewRow>().Count(r => !r.Visible));
+                Assert.False(g.Enabled);
+                Assert.True(g[1, 0].ReadOnly);
+                if (code == "A107041") Assert.IsType<Panel_A107041T>(top.Controls.Cast<Control>().Single());
+                if (code == "A105050") Assert.IsType<DataGridViewComboBoxCell>(g[3, 4]);
+                if (code == "A100000") Assert.False(g.Rows[38].Visible);
                 Find<Button>(p, "btnOK").PerformClick();
+                Assert.False(p.Visible);
             }
         }
 
         [Fact]
-        public void Kmye()
+        public void BalancesButtonRefusesWithoutTheKey()
         {
-            string book = Path.Combine(db.Dir, "b.LanraniaInc");
-            using (var con = new System.Data.SQLite.SQLiteConnection("Data Source=" + book))
+            Open(0, "A100000");
+            Find<Button>(main.formFillinUC, "btnDataEntryCalculate").PerformClick();
+            Assert.Equal(new[] { "此功能为增值版专用,请访问www.taxhelper.example购买增值版!" }, said);
+            Assert.Null(Application.OpenForms["Form_KMYE"]);
+        }
+
+        [Fact]
+        public void BalancesWindowShowsTheAccountingFileAndCopiesACell()
+        {
+            string book = Path.Combine(db.Dir, "book.LanraniaInc");
+            using (var con = new SQLiteConnection("Data Source=" + book))
             {
                 con.Open();
-                new System.Data.SQLite.SQLiteCommand("CREATE TABLE cw_余额发生额表(科目编码 TEXT,科目名称 TEXT,方向 TEXT,期初余额 REAL,期末余额 REAL,累计借方 REAL,累计贷方 REAL);INSERT INTO cw_余额发生额表 VALUES('1122','应收账款','借',500,572,120,48),('1001','库存现金','借',10,12,2,0)", con).ExecuteNonQuery();
+                new SQLiteCommand("CREATE TABLE cw_余额发生额表(科目编码 TEXT,科目名称 TEXT,方向 TEXT,期初余额 REAL,期末余额 REAL,累计借方 REAL,累计贷方 REAL);" +
+                    "INSERT INTO cw_余额发生额表 VALUES('1122','应收账款','借',500,572,120,48),('1001','库存现金','借',10,12,2,0)", con).ExecuteNonQuery();
             }
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            DataTable t = new DAL.AccsGetKmyeDAL().GetKmye(book, "auditdas.mdw");
-            var k = new Form_KMYE(t);
+            SQLiteConnection.ClearAllPools();
+            var k = new Form_KMYE(new DAL.AccsGetKmyeDAL().GetKmye(book, "auditdas.mdw"));
             k.Show();
             Application.DoEvents();
-            var grid = k.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
-            var dgv = grid.Controls.OfType<DataGridView>().First();
-            Dump(dgv);
-            dgv.CurrentCell = dgv[1, 0];
+            var grid = k.Controls.OfType<GridControl>().Single();
+            var dgv = grid.Controls.OfType<DataGridView>().Single();
+            // Sorted by account code; debit, credit and closing balance follow the opening balance.
+            Assert.Equal(new object[] { "1001", "库存现金", "借" }, dgv.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
+            Assert.Equal(new[] { 500.0, 120.0, 48.0, 572.0 }, dgv.Rows[1].Cells.Cast<DataGridViewCell>().Skip(3).Select(c => Convert.ToDouble(c.Value)));
+            dgv.CurrentCell = dgv[1, 1];
             grid.ContextMenuStrip.Items[0].PerformClick();
-            Console.WriteLine("clip=" + Clipboard.GetText());
+            Assert.Equal("应收账款", Clipboard.GetText());
+            k.Close();
         }
     }
 }
