@@ -116,13 +116,13 @@ namespace ValdaTor.Tests
                 Type(book, 1, 2, "77", stay: true);
             };
             Click(g, 0, 1);
-            // The caller copies items 5306 and 5310 of form 44 into A105050's items 872 and 875.
-            Assert.Equal(main.formDM.getItemDataEntryByItemID(5306).valueReal.ToString("N2"), Cell(g, 872));
+            // The book total (item 5306) and the first tax adjustment (item 5310) of form 44 come back
+            // into A105050's items 872 and 875.
+            Assert.Equal("1,477.00", Cell(g, 872));
             Assert.Equal(main.formDM.getItemDataEntryByItemID(5310).valueReal.ToString("N2"), Cell(g, 875));
-            Assert.NotEqual("0.00", Cell(g, 872));
             // The cell still being edited when the dialog closed is saved too, and so is the total.
-            Assert.Equal(77m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5307")));
-            Assert.Equal(1477m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5312")));
+            Assert.Equal(77m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5301")));
+            Assert.Equal(1477m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=5306")));
 
             // No leaves A105050 as it was.
             string before = Cell(g, 872);
