@@ -149,7 +149,7 @@ namespace ValdaTor.Tests
             Assert.All(amounts, a => Assert.Equal("0.00", a));
             Assert.Equal("300", Convert.ToString(Scalar("select group_concat(item_value) from eti_user_data_entry where dataset_id=1 and item_id=6284")));
             Assert.Equal(200m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6289")));
-            Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6329")));
+            Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6304")));
 
             string title = null;
             act = f => title = Find<Label>(f, "lblFormTitle").Text;
