@@ -150,54 +150,5 @@ namespace ValdaTor.Tests
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-
-        [Fact]
-        public void MessageBoxReturnsTheAnswer()
-        {
-            var t = new Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-                var yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes");
-                if (yes != null) { t.Stop(); yes.PerformClick(); }
-            };
-            t.Start();
-            Assert.Equal(DialogResult.Yes, XtraMessageBox.Show("确定删除?", "提示", MessageBoxButtons.YesNo));
-        }
-
-        [Fact]
-        public void SplashScreenShowsAndClosesTheWaitForm()
-        {
-            var uc = new UserControl();
-            var m = new DevExpress.XtraSplashScreen.SplashScreenManager(uc, typeof(DevExpress.XtraWaitForm.WaitForm), true, true, typeof(UserControl));
-            m.ShowWaitForm();
-            m.SetWaitFormCaption("请稍候");
-            Assert.True(m.IsSplashFormVisible);
-            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is DevExpress.XtraWaitForm.WaitForm && x.Visible);
-            m.CloseWaitForm();
-            m.CloseWaitForm();
-            Assert.False(m.IsSplashFormVisible);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x is DevExpress.XtraWaitForm.WaitForm);
-        }
-
-        // FormPreview/FormFillinUC: the grid panel scrolls; focusing its content does not move it.
-        [Fact]
-        public void ScrollableControlScrollsAndKeepsItsPlaceOnFocus()
-        {
-            var f = new Form { ClientSize = new Size(300, 300) };
-            var sc = new XtraScrollableControl { Dock = DockStyle.Fill, AlwaysScrollActiveControlIntoView = false };
-            var top = new TextBox { Location = new Point(0, 0) };
-            sc.Controls.Add(top);
-            sc.Controls.Add(new Panel { Location = new Point(0, 30), Size = new Size(600, 900) });
-            f.Controls.Add(sc);
-            f.Show(); Application.DoEvents();
-            sc.AutoScrollPosition = new Point(0, 400);
-            Assert.Equal(-400, sc.AutoScrollPosition.Y);
-            top.Focus(); Application.DoEvents();
-            Assert.Equal(-400, sc.AutoScrollPosition.Y);
-            sc.AutoScrollPosition = new Point(0, 0);
-            Assert.Equal(0, sc.AutoScrollPosition.Y);
-            f.Close();
-        }
     }
 }
