@@ -28,11 +28,7 @@ namespace ValdaTor.Tests
 
         public DialogTests()
         {
-            cfg = Path.Combine(db.Dir, "cfg");
-            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "Sources"));
-            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "KMDY", "Files"));
-            File.Copy(db.Path_, Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", cfg);
+            cfg = db.Install();
             answer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
@@ -65,14 +61,7 @@ namespace ValdaTor.Tests
             db.Dispose();
         }
 
-        object Scalar(string sql)
-        {
-            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db")))
-            {
-                con.Open();
-                return new SQLiteCommand(sql, con).ExecuteScalar();
-            }
-        }
+        object Scalar(string sql) => db.InstalledScalar(sql);
 
         static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
 

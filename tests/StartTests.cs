@@ -18,12 +18,7 @@ namespace ValdaTor.Tests
 
         public StartTests()
         {
-            // GetURL: %APPDATA%\TaxAssist\... is $XDG_CONFIG_HOME/TaxAssist/... under Mono (MONO_IOMAP=all).
-            cfg = Path.Combine(db.Dir, "cfg");
-            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "Sources"));
-            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "KMDY", "Files"));
-            File.Copy(db.Path_, Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", cfg);
+            cfg = db.Install();
             f = new mainForm();
             f.Show();
             Application.DoEvents();
@@ -38,14 +33,7 @@ namespace ValdaTor.Tests
             db.Dispose();
         }
 
-        object Scalar(string sql)
-        {
-            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db")))
-            {
-                con.Open();
-                return new SQLiteCommand(sql, con).ExecuteScalar();
-            }
-        }
+        object Scalar(string sql) => db.InstalledScalar(sql);
 
         [Fact]
         public void MainWindowOpensWithTheQuestionnaireAndItsSiblings()

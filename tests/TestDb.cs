@@ -33,6 +33,30 @@ namespace ValdaTor.Tests
             using (var cmd = new SQLiteCommand(sql, Con)) return cmd.ExecuteScalar();
         }
 
+        /// <summary>
+        /// Puts a copy where the program looks for it (GetURL: %APPDATA%\TaxAssist\... is
+        /// $XDG_CONFIG_HOME/TaxAssist/... under Mono) and returns that application-data root.
+        /// </summary>
+        public string Install()
+        {
+            string cfg = Path.Combine(Dir, "cfg");
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "Sources"));
+            Directory.CreateDirectory(Path.Combine(cfg, "TaxAssist", "KMDY", "Files"));
+            File.Copy(Path_, Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", cfg);
+            return cfg;
+        }
+
+        /// <summary>A value from the installed copy, as the program left it.</summary>
+        public object InstalledScalar(string sql)
+        {
+            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(Dir, "cfg", "TaxAssist", "Sources", "dbtax.db")))
+            {
+                con.Open();
+                return new SQLiteCommand(sql, con).ExecuteScalar();
+            }
+        }
+
         public void Dispose()
         {
             Con.Dispose();
