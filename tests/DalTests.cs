@@ -79,7 +79,7 @@ namespace ValdaTor.Tests
             File.WriteAllText(bad, "<a>x</a>");
             var dal = new XmlDAL();
             Assert.Equal("这是一个规范的文档。", dal.XmlValidateByXsd(good, xsd));
-            Assert.NotEqual("这是一个规范的文档。", dal.XmlValidateByXsd(bad, xsd));
+            Assert.DoesNotContain("这是一个规范的文档。", dal.XmlValidateByXsd(bad, xsd));
         }
     }
 }

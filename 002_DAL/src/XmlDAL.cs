@@ -84,8 +84,8 @@ namespace DAL
         }
 
         /// <summary>
-        /// Returns text, not a flag; it always starts with the success sentence, and any schema
-        /// errors are added after it.
+        /// Returns text, not a flag: the success sentence when no schema error was found,
+        /// otherwise the errors alone.
         /// </summary>
         public string XmlValidateByXsd(string xmlPath, string xsdPath)
         {
@@ -95,7 +95,6 @@ namespace DAL
             XmlReaderSettings xmlSettings = new XmlReaderSettings();
             xmlSettings.ValidationType = ValidationType.Schema;
             xmlSettings.Schemas = schemaSet;
-            sb.AppendFormat("这是一个规范的文档。");
             // Schema errors go to this handler and reading goes on, so all of them are collected
             // rather than just the first.
             xmlSettings.ValidationEventHandler += delegate(object sender, ValidationEventArgs e)
@@ -119,6 +118,7 @@ namespace DAL
                     sb.AppendFormat("{0}", ex.Message);
                 }
             }
+            if (sb.Length == 0) sb.AppendFormat("这是一个规范的文档。");
             string resultInfo = sb.ToString();
             return resultInfo;
         }
