@@ -69,6 +69,18 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void TrailerIsWrittenUnderTheRoot()
+        {
+            string xml = Path.Combine(Path.GetTempPath(), "ab-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(xml, "<taxML><head/><body/><headAffix><sbfsDm/><zsxmDm/><pzzlDm/><lsbBz/><sbrq/></headAffix><sbbQysds2014NdATjSzxxx><hzsbms/><qylxDm/></sbbQysds2014NdATjSzxxx></taxML>");
+            new AfterBodyDAL().InsertXml(new AfterBody { SbfsDm = "1", ZsxmDm = "10104", PzzlDm = "P", LsbBz = "N", Sbrq = "2018-05-31", Hzsbms = "0", QylxDm = "1" }, xml);
+            var root = System.Xml.Linq.XDocument.Load(xml).Root;
+            Assert.Equal("2018-05-31", root.Element("headAffix").Element("sbrq").Value);
+            Assert.Equal("1", root.Element("sbbQysds2014NdATjSzxxx").Element("qylxDm").Value);
+            File.Delete(xml);
+        }
+
+        [Fact]
         public void XmlIsCheckedAgainstXsd()
         {
             string dir = Path.Combine(Path.GetTempPath(), "xsd-" + System.Guid.NewGuid().ToString("N"));

@@ -16,19 +16,18 @@ namespace DAL
         /// <param name="xmlPath"></param>
         public void InsertXml(AfterBody ab, string xmlPath)
         {
-            // Both header and body elements are looked up as children of the document itself, so
-            // they must be the root. If either name is not the root element, Element returns null
-            // and the call throws.
+            // Both elements are children of the root, after head and body; if either is missing,
+            // Element returns null and the call throws.
             XDocument xdoc = XDocument.Load(xmlPath);
-            xdoc.Element("headAffix").Element("sbfsDm").SetValue(ab.SbfsDm); 
-            xdoc.Element("headAffix").Element("zsxmDm").SetValue(ab.ZsxmDm);
-            xdoc.Element("headAffix").Element("pzzlDm").SetValue(ab.PzzlDm);
-            xdoc.Element("headAffix").Element("lsbBz").SetValue(ab.LsbBz);           
+            xdoc.Root.Element("headAffix").Element("sbfsDm").SetValue(ab.SbfsDm); 
+            xdoc.Root.Element("headAffix").Element("zsxmDm").SetValue(ab.ZsxmDm);
+            xdoc.Root.Element("headAffix").Element("pzzlDm").SetValue(ab.PzzlDm);
+            xdoc.Root.Element("headAffix").Element("lsbBz").SetValue(ab.LsbBz);           
             // Nothing is saved unless all seven assignments succeed.
-            xdoc.Element("headAffix").Element("sbrq").SetValue(ab.Sbrq);
+            xdoc.Root.Element("headAffix").Element("sbrq").SetValue(ab.Sbrq);
 
-            xdoc.Element("sbbQysds2014NdATjSzxxx").Element("hzsbms").SetValue(ab.Hzsbms);
-            xdoc.Element("sbbQysds2014NdATjSzxxx").Element("qylxDm").SetValue(ab.QylxDm);
+            xdoc.Root.Element("sbbQysds2014NdATjSzxxx").Element("hzsbms").SetValue(ab.Hzsbms);
+            xdoc.Root.Element("sbbQysds2014NdATjSzxxx").Element("qylxDm").SetValue(ab.QylxDm);
             xdoc.Save(xmlPath);
 
         }
