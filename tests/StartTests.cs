@@ -119,6 +119,19 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void DataImportWithoutAccountingFileTellsAndImportsNothing()
+        {
+            f.panelDataImport.showMain();
+            var ok = new Timer { Interval = 50 };
+            ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.OK; };
+            ok.Start();
+            f.panelDataImport.importAndEval();
+            ok.Stop();
+            Assert.Equal(0L, Scalar("select count(*) from eti_user_data_entry where dataset_id=1"));
+            Assert.Null(f.panelDataImport.dgvRisk.DataSource);
+        }
+
+        [Fact]
         public void DataImportFillsEntriesAndListsFindings()
         {
             // 账套文件（SQLite 上的 Access 表）：主营业务收入 3月较2月下降 50%

@@ -52,6 +52,12 @@ namespace ValdaTor.Forms
         {
             GetURL url = new GetURL();
             string mdw = url.getkmdyPath() + "auditdas.mdw";
+            // 与填表界面的查看科目余额表一致：账套文件不存在时提示，不导入
+            if (!System.IO.File.Exists(txtFile.Text))
+            {
+                MessageBox.Show("未找到账套文件,请先使用科目对应工具。");
+                return;
+            }
             DataTable rules = new DataTable();
             using (SQLiteConnection con = new SQLiteConnection("Data Source=" + url.getdbPath()))
             {
