@@ -157,6 +157,9 @@ namespace ValdaTor.Tests
             var item = f.formDM.getItemDataEntryByItemID(Convert.ToInt32(Scalar("select item_id from eti_user_data_entry where retrieve_type=3")));
             Assert.Equal(700m, item.valueReal);
             Assert.Equal(3, item.retrieveType);
+            // 收到数据的 A101010 已计算并保存：行1 营业收入
+            Assert.Equal(700m, f.formDM.getItemDataEntryByItemID(128).valueReal);
+            Assert.Equal(700m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=128")));
             Assert.Equal("A101010", ((DataTable)f.panelDataImport.dgvImport.DataSource).Rows[0]["form_code"]);
             DataRow finding = ((DataTable)f.panelDataImport.dgvRisk.DataSource).Rows.Cast<DataRow>().Single(r => r["规则"].ToString() == "1");
             Assert.StartsWith("3月主营业务收入与其他业务收入合计较上月下降超过30%", finding["风险提示"].ToString());

@@ -58,11 +58,12 @@ namespace ValdaTor.Forms
                 MessageBox.Show("未找到账套文件,请先使用科目对应工具。");
                 return;
             }
-            DataTable rules = new DataTable();
+            DataTable rules = new DataTable(), imported;
             using (SQLiteConnection con = new SQLiteConnection("Data Source=" + url.getdbPath()))
             {
                 con.Open();
-                dgvImport.DataSource = new AccessToSQLite().InsertSQLite(txtFile.Text, formDM.dataSetID, con, mdw);
+                imported = new AccessToSQLite().InsertSQLite(txtFile.Text, formDM.dataSetID, con, mdw);
+                dgvImport.DataSource = imported;
                 new SQLiteDataAdapter("select eval_id, form_code, bit1, bit2, bit3 from eti_eval_rule order by eval_id", con).Fill(rules);
                 // 导入的数据（retrieve_type 3）写入模型中的数据项，填表界面即可显示
                 SQLiteCommand cmd = new SQLiteCommand("select item_id, item_value from eti_user_data_entry where dataset_id=@datasetId and retrieve_type=3", con);
@@ -73,6 +74,24 @@ namespace ValdaTor.Forms
                         formDM.setItemValueByItemID(Convert.ToDecimal(dr["item_value"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(dr["item_id"]));
                         formDM.getItemDataEntryByItemID(Convert.ToInt32(dr["item_id"])).retrieveType = 3;
                     }
+            }
+            // 收到数据的表按模型的公式计算（同 FormFillinUC）并保存，预览与导出即有合计
+            foreach (DataRow r in imported.Rows)
+            {
+                int c, f;
+                formDM.getFrmIdxByFrmCode(r["form_code"].ToString(), out c, out f);
+                etiForm form = formDM.etiFormCat[c].etiForms[f];
+                foreach (etiForm.itemDataEntry it in form.dataEntryList)
+                    if (it.dataType == etiForm.itemDataTypeEnum.valueReal || it.dataType == etiForm.itemDataTypeEnum.valuePercent)
+                        formDM.dataEntryCal.saveDataEntry(form.formID, it);
+                formDM.dataEntryCal.calFormulaByFormID(form.formID == 51 ? 44 : form.formID);
+                foreach (etiForm.itemDataEntry it in form.dataEntryList)
+                    if (it.typeEquation && it.itemID != 5101 && it.itemID != 5102 && it.itemID != 5103)
+                    {
+                        if (it.dataType == etiForm.itemDataTypeEnum.valueStr) it.valueStr = formDM.dataEntryCal.readDataEntryString(form.formID, it);
+                        else if (it.dataType != etiForm.itemDataTypeEnum.valueBool) it.valueReal = formDM.dataEntryCal.readDataEntryReal(form.formID, it);
+                    }
+                formDM.updateUserDataEntryByFormIndex(c, f);
             }
             DataTable risk = new DataTable();
             risk.Columns.Add("规则");
