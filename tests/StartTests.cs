@@ -119,6 +119,19 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void DataImportWithoutAccountingFileTellsAndImportsNothing()
+        {
+            f.panelDataImport.showMain();
+            var ok = new Timer { Interval = 50 };
+            ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.OK; };
+            ok.Start();
+            f.panelDataImport.importAndEval();
+            ok.Stop();
+            Assert.Equal(0L, Scalar("select count(*) from eti_user_data_entry where dataset_id=1"));
+            Assert.Null(f.panelDataImport.dgvRisk.DataSource);
+        }
+
+        [Fact]
         public void DataImportFillsEntriesAndListsFindings()
         {
             // 账套文件（SQLite 上的 Access 表）：主营业务收入 3月较2月下降 50%
@@ -144,6 +157,9 @@ namespace ValdaTor.Tests
             var item = f.formDM.getItemDataEntryByItemID(Convert.ToInt32(Scalar("select item_id from eti_user_data_entry where retrieve_type=3")));
             Assert.Equal(700m, item.valueReal);
             Assert.Equal(3, item.retrieveType);
+            // 收到数据的 A101010 已计算并保存：行1 营业收入
+            Assert.Equal(700m, f.formDM.getItemDataEntryByItemID(128).valueReal);
+            Assert.Equal(700m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=128")));
             Assert.Equal("A101010", ((DataTable)f.panelDataImport.dgvImport.DataSource).Rows[0]["form_code"]);
             DataRow finding = ((DataTable)f.panelDataImport.dgvRisk.DataSource).Rows.Cast<DataRow>().Single(r => r["规则"].ToString() == "1");
             Assert.StartsWith("3月主营业务收入与其他业务收入合计较上月下降超过30%", finding["风险提示"].ToString());
