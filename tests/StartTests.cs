@@ -99,6 +99,27 @@ namespace ValdaTor.Tests
             Assert.Equal("-50", Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=13")).ToString("0"));
         }
 
+        /// <summary>Answers every modal window (message boxes included) with r until disposed.</summary>
+        static Timer Answer(DialogResult r)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = r; };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void SavedStatusIsThereAfterARestart()
+        {
+            f.menuClick(5);
+            f.formFillinUC.tvFormCatNodeSelected("A109000");
+            using (Answer(DialogResult.OK))
+                ((Button)f.formFillinUC.Controls.Find("btnDataEntryUpdate", true)[0]).PerformClick();
+            // a restart reads the dataset again from the same database
+            var again = new etiDataModel(Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"), f.formDM.dataSetID);
+            Assert.Equal(etiDataModel.formValidEnum.saved, again.etiFormCat.SelectMany(c => c.etiForms).Single(x => x.formCode == "A109000").formValid);
+        }
+
         [Fact]
         public void NumShowCountsSavedUnfilledAndIgnoredForms()
         {

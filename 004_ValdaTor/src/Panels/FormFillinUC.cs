@@ -1538,6 +1538,7 @@ namespace ValdaTor.Panels
                         //save dataEntry to formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].dataEntryList
                         formDM.updateUserDataEntryByFormIndex(frmCatSelected - 1, frmIdxSelected - 1);
                         formDM.setValidByFormIndex(frmCatSelected - 1, frmIdxSelected - 1, etiDataModel.formValidEnum.saved);
+                        formDM.saveFormValidDataEntry();
 
                         if (splashScreenManager.IsSplashFormVisible)
                         {
@@ -1563,6 +1564,7 @@ namespace ValdaTor.Panels
                     //save dataEntry to formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].dataEntryList
                     formDM.updateUserDataEntryByFormIndex(frmCatSelected - 1, frmIdxSelected - 1);
                     formDM.setValidByFormIndex(frmCatSelected - 1, frmIdxSelected - 1, etiDataModel.formValidEnum.saved);
+                    formDM.saveFormValidDataEntry();
 
                             if (splashScreenManager.IsSplashFormVisible)
                             {
