@@ -121,6 +121,22 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void UntickingAFormInItsListAsksSavesAndGreysItsRow()
+        {
+            f.menuClick(2);
+            var list = (DataGridView)f.formFillinUC.Controls.Find("dgvFormListByCatID", true)[0];
+            Assert.Equal("A106000", list[0, 0].Value);
+            // a click on the 是否填写 box; 是 to the question whether to drop the form's data
+            using (Answer(DialogResult.Yes))
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(2, 0) });
+            Assert.False((bool)list[2, 0].Value);
+            Assert.Equal("已忽略", list[3, 0].Value);
+            Assert.Equal(System.Drawing.SystemColors.GradientInactiveCaption, list.Rows[0].DefaultCellStyle.BackColor);
+            Assert.EndsWith("已忽略 1 张", f.lblNum.Text);
+            Assert.Equal(0L, Scalar("select form_valid from eti_user_form_valid where dataset_id=1 and form_id=26"));
+        }
+
+        [Fact]
         public void NumShowCountsSavedUnfilledAndIgnoredForms()
         {
             var forms = f.formDM.etiFormCat.Skip(2).Take(7).SelectMany(c => c.etiForms).ToList();

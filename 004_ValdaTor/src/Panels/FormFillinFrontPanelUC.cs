@@ -252,7 +252,7 @@ namespace ValdaTor.Panels
         {
             for (int i = 0; i < dgvFormListByCatID.Rows.Count; i++)
             {
-                switch (Convert.ToString(dgvFormListByCatID.Rows[i].Cells[2].Value))
+                switch (Convert.ToString(dgvFormListByCatID.Rows[i].Cells[3].Value))
                 {
                     case "未填写":
                         setRowFormat(i, true);
@@ -353,7 +353,7 @@ namespace ValdaTor.Panels
             {
                 ((FormFillinUC)this.Parent.Parent.Parent.Parent.Parent).tvFormCatNodeSelected(dgvFormListByCatID.Rows[e.RowIndex].Cells["formCode"].Value.ToString());
             }
-            if (e.RowIndex >= 0 && e.ColumnIndex == 3)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 2)
             {
                 // Commits the pending checkbox edit so the value read below is the one the user
                 // just set.
