@@ -297,16 +297,17 @@ namespace ValdaTor.Panels
 
         public void setPanelHeight(int parentHeight)
         {
-            // 110 is the grid's top offset inside the panel; the header and rows use 35 pixels
-            // each, plus 3. With 4 rows: 110 + 175 + 3 = 288. A taller result is capped at
-            // parentHeight - 25, and the scrollable container then scrolls.
-            if (110 + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3 > parentHeight)
+            // The grid's top offset inside the panel (110 as designed, more where the panel is
+            // scaled to a larger font); the header and rows use 35 pixels each, plus 3. With 4
+            // rows: 110 + 175 + 3 = 288. A taller result is capped at parentHeight - 25, and the
+            // scrollable container then scrolls.
+            if (dgvFormListByCatID.Top + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3 > parentHeight)
             {
                 this.Height = parentHeight - 25;
             }
             else
             {
-                this.Height = 110 + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3;
+                this.Height = dgvFormListByCatID.Top + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3;
             }
             lblFormList.Focus(); //加焦点打开时不会自动选择第一项
         }
