@@ -41,7 +41,7 @@ namespace ValdaTor.Panels.FormSelection
             // bound grid shows empty cells.
             formValidDT.Columns.Add("formCode", typeof(System.String));
             formValidDT.Columns.Add("formTitle", typeof(System.String));
-            formValidDT.Columns.Add("formValid", typeof(System.Int32));
+            formValidDT.Columns.Add("formValid", typeof(System.Boolean));
             formValidDT.Columns.Add("formStatus", typeof(System.String));
 
             formValidDT.Columns["formCode"].ReadOnly = true;
@@ -94,7 +94,7 @@ namespace ValdaTor.Panels.FormSelection
             // Same schema as formValidDT so the bound columns keep working after the swap.
             newFormValidDT.Columns.Add("formCode", typeof(System.String));
             newFormValidDT.Columns.Add("formTitle", typeof(System.String));
-            newFormValidDT.Columns.Add("formValid", typeof(System.Int32));
+            newFormValidDT.Columns.Add("formValid", typeof(System.Boolean));
             newFormValidDT.Columns.Add("formStatus", typeof(System.String));
 
             newFormValidDT.Columns["formCode"].ReadOnly = true;
