@@ -99,6 +99,43 @@ namespace ValdaTor.Tests
             Assert.Equal("-50", Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=13")).ToString("0"));
         }
 
+        /// <summary>Answers every modal window (message boxes included) with r until disposed.</summary>
+        static Timer Answer(DialogResult r)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = r; };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void SavedStatusIsThereAfterARestart()
+        {
+            f.menuClick(5);
+            f.formFillinUC.tvFormCatNodeSelected("A109000");
+            using (Answer(DialogResult.OK))
+                ((Button)f.formFillinUC.Controls.Find("btnDataEntryUpdate", true)[0]).PerformClick();
+            // a restart reads the dataset again from the same database
+            var again = new etiDataModel(Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"), f.formDM.dataSetID);
+            Assert.Equal(etiDataModel.formValidEnum.saved, again.etiFormCat.SelectMany(c => c.etiForms).Single(x => x.formCode == "A109000").formValid);
+        }
+
+        [Fact]
+        public void UntickingAFormInItsListAsksSavesAndGreysItsRow()
+        {
+            f.menuClick(2);
+            var list = (DataGridView)f.formFillinUC.Controls.Find("dgvFormListByCatID", true)[0];
+            Assert.Equal("A106000", list[0, 0].Value);
+            // a click on the 是否填写 box; 是 to the question whether to drop the form's data
+            using (Answer(DialogResult.Yes))
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(2, 0) });
+            Assert.False((bool)list[2, 0].Value);
+            Assert.Equal("已忽略", list[3, 0].Value);
+            Assert.Equal(System.Drawing.SystemColors.GradientInactiveCaption, list.Rows[0].DefaultCellStyle.BackColor);
+            Assert.EndsWith("已忽略 1 张", f.lblNum.Text);
+            Assert.Equal(0L, Scalar("select form_valid from eti_user_form_valid where dataset_id=1 and form_id=26"));
+        }
+
         [Fact]
         public void NumShowCountsSavedUnfilledAndIgnoredForms()
         {

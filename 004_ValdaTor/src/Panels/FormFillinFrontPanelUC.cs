@@ -252,7 +252,7 @@ namespace ValdaTor.Panels
         {
             for (int i = 0; i < dgvFormListByCatID.Rows.Count; i++)
             {
-                switch (Convert.ToString(dgvFormListByCatID.Rows[i].Cells[2].Value))
+                switch (Convert.ToString(dgvFormListByCatID.Rows[i].Cells[3].Value))
                 {
                     case "未填写":
                         setRowFormat(i, true);
@@ -297,16 +297,17 @@ namespace ValdaTor.Panels
 
         public void setPanelHeight(int parentHeight)
         {
-            // 110 is the grid's top offset inside the panel; the header and rows use 35 pixels
-            // each, plus 3. With 4 rows: 110 + 175 + 3 = 288. A taller result is capped at
-            // parentHeight - 25, and the scrollable container then scrolls.
-            if (110 + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3 > parentHeight)
+            // The grid's top offset inside the panel (110 as designed, more where the panel is
+            // scaled to a larger font); the header and rows use 35 pixels each, plus 3. With 4
+            // rows: 110 + 175 + 3 = 288. A taller result is capped at parentHeight - 25, and the
+            // scrollable container then scrolls.
+            if (dgvFormListByCatID.Top + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3 > parentHeight)
             {
                 this.Height = parentHeight - 25;
             }
             else
             {
-                this.Height = 110 + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3;
+                this.Height = dgvFormListByCatID.Top + (dgvFormListByCatID.Rows.Count + 1) * 35 + 3;
             }
             lblFormList.Focus(); //加焦点打开时不会自动选择第一项
         }
@@ -353,7 +354,7 @@ namespace ValdaTor.Panels
             {
                 ((FormFillinUC)this.Parent.Parent.Parent.Parent.Parent).tvFormCatNodeSelected(dgvFormListByCatID.Rows[e.RowIndex].Cells["formCode"].Value.ToString());
             }
-            if (e.RowIndex >= 0 && e.ColumnIndex == 3)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 2)
             {
                 // Commits the pending checkbox edit so the value read below is the one the user
                 // just set.
