@@ -13,15 +13,16 @@ namespace ValdaTor.Tests
     {
         static readonly string Sources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sources");
 
-        /// <summary>A database with forms 2015-A (head), A100000, A106000 and 2015-List, and values of dataset 1.</summary>
+        /// <summary>A database with forms A000000 (industry 0150), A100000 (saved), A106000 (ignored) and 2015-List, and values of dataset 1.</summary>
         static TestDb NewDb()
         {
             var db = new TestDb();
-            db.Exec("delete from eti_form_category; delete from eti_form_def; delete from eti_form_item");   // not the shipped forms
+            db.Exec("delete from eti_form_category; delete from eti_form_def where form_id<>2; delete from eti_form_item where form_id<>2");   // of the shipped forms A000000 only
             db.Exec("insert into eti_form_category(cat_id,cat_name) values(3,'主表类')");
             db.Exec("insert into eti_form_def(form_id,fiscal_year,form_code,form_name,cat_id) values(1,2017,'2015-A','2015-A',1),(3,2017,'2015-List','2015-List',2),(4,2017,'A100000','A100000',3),(26,2017,'A106000','A106000',6)");
-            db.Exec("insert into eti_form_item(item_id,form_id,value_flag,value_form_row,value_form_col) values(1,4,1,5,4),(2,4,1,6,4),(3,26,1,5,2),(4,1,1,3,2),(5,3,1,4,2)");
-            db.Exec("insert into eti_user_data_entry(dataset_id,item_id,item_value) values(1,1,'100'),(1,3,'7'),(1,4,'91110000X'),(1,5,'Y')");
+            db.Exec("insert into eti_form_item(item_id,form_id,value_flag,value_form_row,value_form_col) values(1,4,1,5,4),(2,4,1,6,4),(3,26,1,5,2)");
+            db.Exec("insert into eti_user_data_entry(dataset_id,item_id,item_value) values(1,1,'100'),(1,3,'7'),(1,1826,''),(1,1828,'0150'),(1,1830,'0'),(1,1832,'0')");
+            db.Exec("update eti_user_dataset set tax_number='91110000X' where dataset_id=1; insert into eti_user_form_valid(dataset_id,form_id,form_valid) values(1,2,1),(1,4,2),(1,26,0)");
             return db;
         }
 
@@ -68,13 +69,17 @@ namespace ValdaTor.Tests
                 using (var z = new ZipFile(zip))
                 {
                     Func<string, XDocument> xml = name => XDocument.Load(z.GetInputStream(z.GetEntry(name)));
-                    Assert.Equal(new[] { "A100000.xml", "A106000.xml", "企业所得税年度纳税申报表填报表单(002).xml" }, z.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
+                    Assert.Equal(new[] { "A000000.xml", "A100000.xml", "A106000.xml", "企业所得税年度纳税申报表填报表单(002).xml" }, z.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
                     XDocument a100000 = xml("A100000.xml");
                     Assert.Equal("91110000X", a100000.Descendants("nsrsbh").Single().Value);
+                    Assert.Equal("2016", a100000.Descendants("ssnd").Single().Value);
+                    Assert.Equal("0150", xml("A000000.xml").Descendants("hymxDm").Single().Value);
                     Assert.Equal("100", a100000.Descendants("l1").Single().Value);
                     Assert.Equal("0", a100000.Descendants("l2").Single().Value);
                     Assert.Equal("7", xml("A106000.xml").Descendants("qwn").Single().Element("c1").Value);
-                    Assert.Equal("Y", xml("企业所得税年度纳税申报表填报表单(002).xml").Descendants("bd").First(b => b.Element("bdbh").Value == "A000000").Element("sftb").Value);
+                    Func<string, string> sftb = code => xml("企业所得税年度纳税申报表填报表单(002).xml").Descendants("bd").First(b => b.Element("bdbh").Value == code).Element("sftb").Value;
+                    Assert.Equal("1", sftb("A100000"));
+                    Assert.Equal("0", sftb("A106000"));
                 }
                 Assert.Equal("导出XML失败", new XmlBLL().SqliteToXml(Sources, db.Dir + "\\none.db", 1, dest, zip));
             }

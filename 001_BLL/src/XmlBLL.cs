@@ -98,7 +98,7 @@ namespace BLL
                             if (dataSet.Tables[0].Rows.Count > 0)
                             {
                                 string corresCatName = dataSet.Tables[0].Rows[0][0].ToString();
-                                DataSet values = sqlUtil.GetValues(connection, datasetId, corresCatName);
+                                DataSet values = sqlUtil.GetFormValid(connection, datasetId, corresCatName);
                                 string columns = dataSet.Tables[0].Rows[0][1].ToString();
                                 string[] column = columns.Split(',');
                                 if (values.Tables[0].Rows.Count <= 0)

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 namespace DAL
 {
     /// <summary>
-    /// 填写XML的head部分，值取自code对应的第1部分
+    /// 填写XML的head部分：栏目取自code对应的第1部分，值取自数据包（纳税人识别号、名称、所属年度）
     /// </summary>
     public class HeadDAL
     {
@@ -15,7 +15,10 @@ namespace DAL
             try
             {
                 DataTable map = sqlUtil.GetColumn(con, 1, code).Tables[0];
-                DataTable values = sqlUtil.GetValues(con, datasetId, map.Rows[0][0].ToString()).Tables[0];
+                SQLiteCommand cmd = new SQLiteCommand("select tax_number nsrsbh,taxpayer_name nsrmc,fiscal_year ssnd from eti_user_dataset where dataset_id=@datasetId", con);
+                cmd.Parameters.Add(new SQLiteParameter("@datasetId", datasetId));
+                DataTable values = new DataTable();
+                new SQLiteDataAdapter(cmd).Fill(values);
                 XDocument xDoc = XDocument.Load(xmlPath);
                 XElement head = new ElementsUtil().GetElement(xDoc, code);
                 foreach (string column in map.Rows[0][1].ToString().Split(','))

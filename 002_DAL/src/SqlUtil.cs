@@ -76,5 +76,21 @@ namespace DAL
                 dt.Rows.RemoveAt(filled);
             return ds;
         }
+
+        /// <summary>
+        /// 申报表填报表单：各列（表单编号）在eti_user_form_valid中有效或已保存的为1，忽略或不适用的为0
+        /// </summary>
+        public DataSet GetFormValid(SQLiteConnection con, int datasetId, string catName)
+        {
+            DataSet ds = GetValues(con, datasetId, catName);
+            DataRow row = ds.Tables[0].Rows.Add();
+            SQLiteCommand cmd = new SQLiteCommand("select d.form_code,v.form_valid in (1,2) from eti_form_def d,eti_user_form_valid v where v.form_id=d.form_id and v.dataset_id=@datasetId", con);
+            cmd.Parameters.Add(new SQLiteParameter("@datasetId", datasetId));
+            using (SQLiteDataReader dr = cmd.ExecuteReader())
+                while (dr.Read())
+                    if (ds.Tables[0].Columns.Contains(dr.GetString(0)))
+                        row[dr.GetString(0)] = dr.GetInt64(1);
+            return ds;
+        }
     }
 }

@@ -1,10 +1,11 @@
 -- export: the XML sections of each form (XmlBLL): the element names filled from the form's value items,
 -- taken in row/column order from line row_from to row_to (NULL: all lines).
+-- 2015-A (the head) takes the dataset's tax number, name and year; 2015-List each form's sftb from eti_user_form_valid.
 INSERT INTO eti_xml_column_map(corres_cat_name,column_list,form_code,section_order,row_from,row_to) VALUES
 ('2015-A','nsrsbh,nsrmc,ssnd','2015-A',1,NULL,NULL),
-('A000000_1','hymxDm,zcze,cyrs,sshy,hzNsqylxDm,ssgslx,sykjzdzeDm,jzbwblx,gdzczjffDm,chcbjjffDm,hzsshsffDm,sdsjsffDm','A000000',1,NULL,NULL),
-('A000000_2','gdmc,zjlxDm,zjhm,tzbl,gjdm','A000000',2,NULL,NULL),
-('A000000_3','btzzmc,nsrsbh,tzbl,tzje,zcdz','A000000',3,NULL,NULL),
+('A000000_1','hzNsqylxDm,hymxDm,zcze,cyrs,sshy,ssgslx,sykjzdzeDm,jzbwblx,gdzczjffDm,chcbjjffDm,hzsshsffDm,sdsjsffDm','A000000',1,1,4),
+('A000000_2','gdmc,zjlxDm,zjhm,tzbl,gjdm','A000000',2,5,9),
+('A000000_3','btzzmc,nsrsbh,tzbl,tzje,zcdz','A000000',3,10,14),
 ('2015-List','A000000,A100000,A101010,A101020,A102010,A102020,A103000,A104000,A105000,A105010,A105020,A105030,A105040,A105050,A105060,A105070,A105080,A105081,A105090,A105091,A105100,A105110,A105120,A106000,A107010,A107011,A107012,A107013,A107014,A107020,A107030,A107040,A107041,A107042,A107050,A108000,A108010,A108020,A108030,A109000,A109010','2015-List',1,NULL,NULL),
 ('A100000','l1,l2,l3,l4,l5,l6,l7,l8,l9,l10,l11,l12,l13,l14,l15,l16,l17,l18,l19,l20,l21,l22,l23,l24,l25,l26,l27,l28,l29,l30,l31,l32,l33,l34,l35,l36,l37,l38,l39','A100000',1,NULL,NULL),
 ('A101010','c1','A101010',1,NULL,NULL),
