@@ -35,6 +35,7 @@ namespace ValdaTor.Tests
                 string exl = db.Dir + "\\out\\申报表.xls", exl2 = db.Dir + "\\out\\申报表2.xls";
                 Assert.Equal("导出成功", bll.SqliteToExcel(Sources, exl, db.Path_, 1));
                 Assert.Equal("100", bll.GetCellValue(exl, 5, 4, "A100000"));
+                Assert.Equal("0150", bll.GetCellValue(exl, 7, 3, "A000000"));
                 Assert.Equal("ERROR", bll.GetCellValue(exl + ".none", 5, 4, "A100000"));
                 bll.ExportExlByCatName(Sources, exl2, db.Path_, 1, "主表类");
                 Assert.Equal("100", bll.GetCellValue(exl2, 5, 4, "A100000"));

@@ -23,7 +23,8 @@ namespace DAL
                     IRow row = sheet.GetRow(info.ValueRow - 1) ?? sheet.CreateRow(info.ValueRow - 1);
                     ICell cell = row.GetCell(info.ValueCol - 1) ?? row.CreateCell(info.ValueCol - 1);
                     double number;
-                    if (double.TryParse(info.CellValue, out number))
+                    // 文字栏目（如行业代码0150）按文字写入
+                    if (!info.ItemDataType.Equals("valueStr") && double.TryParse(info.CellValue, out number))
                         cell.SetCellValue(number);
                     else
                         cell.SetCellValue(info.CellValue);
