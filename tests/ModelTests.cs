@@ -71,6 +71,16 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void A105000GridHasLineNamesAndColumnCaptions()
+        {
+            DataTable dt = form(11).userDataEntryGridViewDT;
+            Assert.Equal("（一）视同销售收入（填写A105010）", dt.Rows[1][1]);
+            Assert.Equal("（三）业务招待费支出", dt.Rows[15][1]);
+            Assert.Equal(new[] { "行次", "项目", "账载金额", "税收金额", "调增金额", "调减金额" },
+                dt.Columns.Cast<DataColumn>().Select(c => c.Caption));
+        }
+
+        [Fact]
         public void MainFormComputesItsLines()
         {
             cell(5, 0, 0).valueReal = 10000m;   // A101010 营业收入

@@ -128,7 +128,7 @@ namespace ValdaTor
                             if (c >= 2 && c <= 8 && (item.dataType == etiForm.itemDataTypeEnum.valueReal || item.dataType == etiForm.itemDataTypeEnum.valuePercent))
                                 dataEntryCal.saveDataEntry(f.formID, item);
                         }
-                        buildGridTable(f);
+                        buildGridTable(f, itemRows[f.formID]);
                     }
             }
         }
@@ -412,8 +412,11 @@ namespace ValdaTor
             }
         }
 
-        /// <summary>表格：第 0 列行次、第 1 列项目名称、其后为数值列，均为字符串列（表格写入带格式的文本）。</summary>
-        private static void buildGridTable(etiForm f)
+        /// <summary>
+        /// 表格：第 0 列行次、第 1 列项目名称、其后为数值列，均为字符串列（表格写入带格式的文本）。
+        /// 数值列以表单的栏目名称为标题（数据项的 desc_form_sub_header，desc_form_sub_col 为其列号），无则以列号为标题。
+        /// </summary>
+        private static void buildGridTable(etiForm f, IEnumerable<DataRow> itemRows)
         {
             int l = f.formID - 1;
             DataTable dt = f.userDataEntryGridViewDT;
@@ -421,6 +424,9 @@ namespace ValdaTor
             dt.Columns.Add("c1", typeof(string)).Caption = "项目";
             for (int i = 1; i <= frmLayout[l, 4]; i++)
                 dt.Columns.Add("c" + (i + 1), typeof(string)).Caption = i.ToString();
+            foreach (DataRow r in itemRows)
+                if (!r.IsNull("desc_form_sub_header"))
+                    dt.Columns[Convert.ToInt32(r["desc_form_sub_col"]) + 1].Caption = r["desc_form_sub_header"].ToString();
             for (int i = 0; i < frmLayout[l, 3]; i++)
                 dt.Rows.Add(dt.NewRow());
             foreach (etiForm.itemDataEntry d in f.descEntryList)
