@@ -48,7 +48,7 @@ INSERT INTO eti_xml_column_map(corres_cat_name,column_list,form_code,section_ord
 ('A107020','c1,c2,c3,c4,c5,c6,c7','A107020',1,NULL,NULL),
 ('A107030','c1','A107030',1,NULL,NULL),
 ('A107040','c1','A107040',1,NULL,NULL),
-('A107041','c1','A107041',1,NULL,NULL),
+('A107041','c1','A107041',1,3,NULL),
 ('A107042','c1','A107042',1,NULL,NULL),
 ('A107050','c1,c2,c3,c4,c5,c6,c7,c8,c9,c10,c11,c12','A107050',1,NULL,NULL),
 ('A108000','c1,c2,c3,c4,c5,c6,c7,c8,c9,c10,c11,c12,c13,c14,c15,c16,c17,c18','A108000',1,NULL,NULL),
