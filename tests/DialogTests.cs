@@ -185,6 +185,22 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void MemoTotalOpenedInTheEditedCellIsKeptSavedAndThereAfterARestart()
+        {
+            DataGridView g = Open(1, "A105000");
+            g.CurrentCell = g[2, 15];   // EditOnEnter: the cell's editor is open
+            act = f => Type(Find<DataGridView>(f, "dgvSupForm"), 0, 8, "1600");
+            // The second click of a double click lands in that editor.
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(g.EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            g.CurrentCell = g[2, 16];
+            Assert.Equal("1,600.00", Cell(g, 979));
+            Find<Button>(main.formFillinUC, "btnDataEntryUpdate").PerformClick();
+            var restarted = new etiDataModel(Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"), 1);
+            Assert.Equal(1600m, restarted.getItemDataEntryByItemID(979).valueReal);
+        }
+
+        [Fact]
         public void SmallProfitReliefFromA100000Line23IntoA107040()
         {
             // 300000 is the upper limit and still qualifies.

@@ -407,6 +407,7 @@ namespace ValdaTor.Panels
             this.dgvFormFillin.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvFormFillin_CellPainting);
             this.dgvFormFillin.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFormFillin_CellValidated);
             this.dgvFormFillin.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvFormFillin_CellValidating);
+            this.dgvFormFillin.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvFormFillin_EditingControlShowing);
             this.dgvFormFillin.VisibleChanged += new System.EventHandler(this.dgvFormFillin_VisibleChanged);
             this.dgvFormFillin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgvFormFillin_MouseDown);
             // 

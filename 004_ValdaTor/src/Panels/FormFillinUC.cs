@@ -2934,8 +2934,28 @@ namespace ValdaTor.Panels
 
         }
 
+        /// <summary>
+        /// EditOnEnter shows the cell's editor on the first click of a double click, so under Mono the
+        /// second click lands in the editor and the grid raises no CellDoubleClick; the editor's
+        /// double click, or its click soon after one on the grid, opens the cell's dialog instead.
+        /// </summary>
+        private int gridMouseDownTime;
+
         private void dgvFormFillin_MouseDown(object sender, MouseEventArgs e)
         {
+            gridMouseDownTime = Environment.TickCount;
+        }
+
+        private void dgvFormFillin_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.MouseDown -= editingControl_MouseDown;
+            e.Control.MouseDown += editingControl_MouseDown;
+        }
+
+        private void editingControl_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Clicks == 2 || Environment.TickCount - gridMouseDownTime < SystemInformation.DoubleClickTime)
+                dgvFormFillin_CellContentDoubleClick(dgvFormFillin, new DataGridViewCellEventArgs(dgvFormFillin.CurrentCell.ColumnIndex, dgvFormFillin.CurrentCell.RowIndex));
         }
 
         private void dgvFormFillin_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -2968,6 +2988,8 @@ namespace ValdaTor.Panels
                                     // cell; the binding shows it in the grid. The model item takes
                                     // it at the next dataEntryUpdate.
                                     this.formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].userDataEntryGridViewDT.Rows[e.RowIndex][e.ColumnIndex] = this.frmMemo.itemValue;
+                                    // The cell's editor takes it too, or leaving the cell writes the editor's old text back.
+                                    dgvFormFillin.RefreshEdit();
                             }
                         }
 
@@ -2996,6 +3018,7 @@ namespace ValdaTor.Panels
                                 && Convert.ToDecimal(this.frm7015.itemValue) != Convert.ToDecimal(dgvFormFillin.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
                             {
                                 this.formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].userDataEntryGridViewDT.Rows[e.RowIndex][e.ColumnIndex] = this.frm7015.itemValue;
+                                dgvFormFillin.RefreshEdit();
                             }
                         }
 
