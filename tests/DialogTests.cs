@@ -122,7 +122,7 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
-        public void SettlementTablesOpenFromA100000AndSaveTheirEntries()
+        public void SettlementTablesOpenFromA100000SaveTheirEntriesAndReturnTheirTotals()
         {
             DataGridView g = Open(0, "A100000");
             string[] amounts = null;
@@ -140,10 +140,19 @@ namespace ValdaTor.Tests
             Assert.Equal(200m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6289")));
             Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6304")));
 
-            string title = null;
-            act = f => title = Find<Label>(f, "lblFormTitle").Text;
+            string title = null, caption = null;
+            act = f =>
+            {
+                title = Find<Label>(f, "lblFormTitle").Text;
+                caption = Find<Label>(f, "label1").Text;
+                Type(Find<DataGridView>(f, "dgvSupForm"), 0, 2, "70", stay: true);
+            };
             Click(g, 36, 1);
             Assert.Equal(main.formDM.etiFormCat[9].etiForms.Single(x => x.formID == 50).formTitle, title);
+            Assert.Equal("", caption);   // not form 49's
+            // On Yes each table's total comes back into its line: 38 for form 49, 37 for form 50.
+            Assert.Equal("500.00", Cell(g, 38));
+            Assert.Equal("70.00", Cell(g, 37));
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace ValdaTor.Forms
                 }
                 else    // 汇算退税
                 {
+                    label1.Text = "";
                     this.dgvSupForm.Columns[4].ReadOnly = true;
                 }
 

@@ -1252,9 +1252,14 @@ namespace ValdaTor.Panels
                 && (e.RowIndex == 36 || e.RowIndex == 37) && e.ColumnIndex == 1)
             {
                 // A100000 lines 37 and 38 open the settlement tables 50 (汇算退税) and 49 (汇算补缴);
-                // the dialog saves its entries itself.
+                // the dialog saves its entries itself, and on Yes the table's total (items 6374 and
+                // 6304) goes into the line's cell, as the wage tables' results do.
                 frmSup2.loadFormItemsDTbyFormIdx(e.RowIndex == 36 ? 50 : 49);
-                frmSup2.ShowDialog();
+                if (frmSup2.ShowDialog() == DialogResult.Yes)
+                {
+                    etiForm.itemDataEntry dataItem = formDM.getItemDataEntryByItemID(e.RowIndex == 36 ? 37 : 38);
+                    dgvFormFillin.Rows[dataItem.gridViewRow - 1].Cells[dataItem.gridViewCol - 1].Value = formDM.getItemDataEntryByItemID(e.RowIndex == 36 ? 6374 : 6304).valueReal.ToString("N2");
+                }
             }
 
         }
