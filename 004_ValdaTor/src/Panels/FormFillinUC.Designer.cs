@@ -398,6 +398,10 @@ namespace ValdaTor.Panels
             this.dgvFormFillin.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Gainsboro;
             this.dgvFormFillin.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.dgvFormFillin.RowTemplate.Height = 30;
+            // The grid is sized to its columns (pnlDataGridView scrolls it sideways); with both bars
+            // allowed, Mono decides each from the other's last state and flips them for ever on a
+            // grid sized exactly to its rows.
+            this.dgvFormFillin.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvFormFillin.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvFormFillin.Size = new System.Drawing.Size(480, 34);
             this.dgvFormFillin.TabIndex = 1;

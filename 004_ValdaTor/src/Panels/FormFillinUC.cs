@@ -344,8 +344,10 @@ namespace ValdaTor.Panels
                     if (globalFlag.debugFlag) throw;
                     System.Console.WriteLine("FormFillinUC:tvFormCatNodeSelected:" + err.ToString());
                 }
-                // Each newly opened form starts scrolled to the top-left.
+                // Each newly opened form starts scrolled to the top-left, the grid too: Mono keeps its
+                // offset from the form shown before, also where this one needs no scroll bar.
                 pnlDataGridView.AutoScrollPosition = new Point(0, 0);
+                if (dgvFormFillin.Rows.Count > 0) dgvFormFillin.CurrentCell = dgvFormFillin[0, 0];
                 
                 dpGridForm_SizeChanged(null, null);
                 
