@@ -384,7 +384,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.Handled = true;
         }
 
-        /// <summary>A click on a cell button focuses that row, then raises the item's ButtonClick.</summary>
+        /// <summary>A click on a cell button focuses that row, then raises the item's ButtonClick once the grid
+        /// has finished its own click handling (as the editor does), since the handler may rebind the grid.</summary>
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn gc) || !(gc.ColumnEdit is RepositoryItemButtonEdit item)) return;
@@ -395,7 +396,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     grid.CurrentCell = grid[e.ColumnIndex, e.RowIndex];
                     focusedRow = e.RowIndex;
-                    item.PressButton(b.Key);
+                    grid.BeginInvoke((Action)(() => item.PressButton(b.Key)));
                     return;
                 }
         }

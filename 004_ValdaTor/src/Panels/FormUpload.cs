@@ -177,7 +177,16 @@ namespace ValdaTor.Panels
                 { return; }
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("是否打开文件?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    Process.Start(folderId);
+                    try
+                    {
+                        Process.Start(folderId);
+                    }
+                    catch (System.ComponentModel.Win32Exception ex)
+                    {
+                        // No program opens the file (Mono's shell execute cannot hand it on); the
+                        // dialog stays usable, as after a failed open from 使用模板.
+                        Console.WriteLine("FormUpload:VIEW:" + ex.ToString());
+                    }
                 }
             }
             #endregion
