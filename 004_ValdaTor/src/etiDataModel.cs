@@ -43,6 +43,7 @@ namespace ValdaTor
         /// </summary>
         public static int[][] dgvColumnWidth = Enumerable.Range(0, 52).Select(i =>
             i == 50 ? new[] { 0, 50, 50, 50, 50, 50, 90, 90, 200, 120, 150 }
+            : i == 42 ? new[] { 0, 50, 300, 152, 152, 77, 77, 77, 77, 152 }   // A109010: Panel_A109010_BT 的列宽（各加 Inset 边框 2）
                     : new[] { 0, 50, 300 }.Concat(Enumerable.Repeat(frmLayout[i == 51 ? 50 : i, 4] > 6 ? 100 : 140, 20)).ToArray()).ToArray();
 
         /// <summary>列标题 [formID-1][列+1]；只有第 50 行（辅助计算表）有内容，其余表的数值列以列号为标题。</summary>

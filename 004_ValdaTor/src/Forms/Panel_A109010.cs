@@ -15,7 +15,12 @@ namespace ValdaTor.Forms
             frmIdx = 1;
             setItems(x => x.itemID >= 5106 && x.itemID <= 5110, new Rectangle(0, 0, 814, 94));
             Panel_A109010_BT bt = new Panel_A109010_BT();
-            bt.Location = new Point(0, 94);
+            // Mono 按其默认字体缩放列标题条的设计布局（标题格宽不缩放），此处还原为设计尺寸：
+            // 标题自 x = 48 + 2 起，对准表格第3列，即表格边框 1、行头 25 与行次、项目两列之后
+            bt.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            bt.Controls[0].Bounds = new Rectangle(48, 0, 766, 67);
+            int[] w = etiDataModel.dgvColumnWidth[42];
+            bt.Bounds = new Rectangle(1 + 25 + w[1] + w[2] - 50, 94, 814, 67);
             this.Controls.Add(bt);
             this.Size = new Size(bt.Right + 4, bt.Bottom);
         }

@@ -878,20 +878,22 @@ namespace ValdaTor.Panels
 
             else if ((catIndex + 1 == 9) && (formIndex + 1 == 2))
             {
-                foreach (Control pnlTopBannerCollection in pnlTopBanner.Controls)
-                {
-                    pnlTopBanner.Controls.Remove(pnlTopBannerCollection);
-                }
-                pnlTopBanner.Controls.Add(panel_A109010);
-                pnlTopBanner.Height = panel_A109010.Height + 4;
-                pnlTopBanner.Width = panel_A109010.Width + 2;
-
-
+                // Above the grid in its scrolled area, so that the column captions follow the grid
+                // sideways, as A105080's do.
                 foreach (Control pnlTopBannerCollection in pnlGridViewBanner.Controls)
                 {
                     pnlGridViewBanner.Controls.Remove(pnlTopBannerCollection);
                 }
-                pnlGridViewBanner.Height = 0;
+                pnlGridViewBanner.Controls.Add(panel_A109010);
+                pnlGridViewBanner.Height = panel_A109010.Height + 4;
+                pnlGridViewBanner.Width = panel_A109010.Width + 2;
+
+
+                foreach (Control pnlTopBannerCollection in pnlTopBanner.Controls)
+                {
+                    pnlTopBanner.Controls.Remove(pnlTopBannerCollection);
+                }
+                pnlTopBanner.Height = 0;
 
                 foreach (Control pnlTopBannerCollection in pnlBottomBanner.Controls)
                 {
