@@ -122,7 +122,7 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
-        public void SettlementTablesOpenFromA100000AndSaveTheirEntries()
+        public void SettlementTablesOpenFromA100000SaveTheirEntriesAndReturnTheirTotals()
         {
             DataGridView g = Open(0, "A100000");
             string[] amounts = null;
@@ -140,10 +140,19 @@ namespace ValdaTor.Tests
             Assert.Equal(200m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6289")));
             Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6304")));
 
-            string title = null;
-            act = f => title = Find<Label>(f, "lblFormTitle").Text;
+            string title = null, caption = null;
+            act = f =>
+            {
+                title = Find<Label>(f, "lblFormTitle").Text;
+                caption = Find<Label>(f, "label1").Text;
+                Type(Find<DataGridView>(f, "dgvSupForm"), 0, 2, "70", stay: true);
+            };
             Click(g, 36, 1);
             Assert.Equal(main.formDM.etiFormCat[9].etiForms.Single(x => x.formID == 50).formTitle, title);
+            Assert.Equal("", caption);   // not form 49's
+            // On Yes each table's total comes back into its line: 38 for form 49, 37 for form 50.
+            Assert.Equal("500.00", Cell(g, 38));
+            Assert.Equal("70.00", Cell(g, 37));
         }
 
         [Fact]
@@ -182,6 +191,22 @@ namespace ValdaTor.Tests
             Assert.IsType<Form_7015>(shown);
             Assert.Equal("88.00", Cell(g, 6459));
             Assert.Equal(88m, Convert.ToDecimal(Scalar("select amount from eti_user_item_memo where item_id=6459")));
+        }
+
+        [Fact]
+        public void MemoTotalOpenedInTheEditedCellIsKeptSavedAndThereAfterARestart()
+        {
+            DataGridView g = Open(1, "A105000");
+            g.CurrentCell = g[2, 15];   // EditOnEnter: the cell's editor is open
+            act = f => Type(Find<DataGridView>(f, "dgvSupForm"), 0, 8, "1600");
+            // The second click of a double click lands in that editor.
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(g.EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            g.CurrentCell = g[2, 16];
+            Assert.Equal("1,600.00", Cell(g, 979));
+            Find<Button>(main.formFillinUC, "btnDataEntryUpdate").PerformClick();
+            var restarted = new etiDataModel(Path.Combine(cfg, "TaxAssist", "Sources", "dbtax.db"), 1);
+            Assert.Equal(1600m, restarted.getItemDataEntryByItemID(979).valueReal);
         }
 
         [Fact]

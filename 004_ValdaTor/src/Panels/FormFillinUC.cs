@@ -344,8 +344,10 @@ namespace ValdaTor.Panels
                     if (globalFlag.debugFlag) throw;
                     System.Console.WriteLine("FormFillinUC:tvFormCatNodeSelected:" + err.ToString());
                 }
-                // Each newly opened form starts scrolled to the top-left.
+                // Each newly opened form starts scrolled to the top-left, the grid too: Mono keeps its
+                // offset from the form shown before, also where this one needs no scroll bar.
                 pnlDataGridView.AutoScrollPosition = new Point(0, 0);
+                if (dgvFormFillin.Rows.Count > 0) dgvFormFillin.CurrentCell = dgvFormFillin[0, 0];
                 
                 dpGridForm_SizeChanged(null, null);
                 
@@ -876,20 +878,22 @@ namespace ValdaTor.Panels
 
             else if ((catIndex + 1 == 9) && (formIndex + 1 == 2))
             {
-                foreach (Control pnlTopBannerCollection in pnlTopBanner.Controls)
-                {
-                    pnlTopBanner.Controls.Remove(pnlTopBannerCollection);
-                }
-                pnlTopBanner.Controls.Add(panel_A109010);
-                pnlTopBanner.Height = panel_A109010.Height + 4;
-                pnlTopBanner.Width = panel_A109010.Width + 2;
-
-
+                // Above the grid in its scrolled area, so that the column captions follow the grid
+                // sideways, as A105080's do.
                 foreach (Control pnlTopBannerCollection in pnlGridViewBanner.Controls)
                 {
                     pnlGridViewBanner.Controls.Remove(pnlTopBannerCollection);
                 }
-                pnlGridViewBanner.Height = 0;
+                pnlGridViewBanner.Controls.Add(panel_A109010);
+                pnlGridViewBanner.Height = panel_A109010.Height + 4;
+                pnlGridViewBanner.Width = panel_A109010.Width + 2;
+
+
+                foreach (Control pnlTopBannerCollection in pnlTopBanner.Controls)
+                {
+                    pnlTopBanner.Controls.Remove(pnlTopBannerCollection);
+                }
+                pnlTopBanner.Height = 0;
 
                 foreach (Control pnlTopBannerCollection in pnlBottomBanner.Controls)
                 {
@@ -1252,9 +1256,14 @@ namespace ValdaTor.Panels
                 && (e.RowIndex == 36 || e.RowIndex == 37) && e.ColumnIndex == 1)
             {
                 // A100000 lines 37 and 38 open the settlement tables 50 (汇算退税) and 49 (汇算补缴);
-                // the dialog saves its entries itself.
+                // the dialog saves its entries itself, and on Yes the table's total (items 6374 and
+                // 6304) goes into the line's cell, as the wage tables' results do.
                 frmSup2.loadFormItemsDTbyFormIdx(e.RowIndex == 36 ? 50 : 49);
-                frmSup2.ShowDialog();
+                if (frmSup2.ShowDialog() == DialogResult.Yes)
+                {
+                    etiForm.itemDataEntry dataItem = formDM.getItemDataEntryByItemID(e.RowIndex == 36 ? 37 : 38);
+                    dgvFormFillin.Rows[dataItem.gridViewRow - 1].Cells[dataItem.gridViewCol - 1].Value = formDM.getItemDataEntryByItemID(e.RowIndex == 36 ? 6374 : 6304).valueReal.ToString("N2");
+                }
             }
 
         }
@@ -2936,8 +2945,28 @@ namespace ValdaTor.Panels
 
         }
 
+        /// <summary>
+        /// EditOnEnter shows the cell's editor on the first click of a double click, so under Mono the
+        /// second click lands in the editor and the grid raises no CellDoubleClick; the editor's
+        /// double click, or its click soon after one on the grid, opens the cell's dialog instead.
+        /// </summary>
+        private int gridMouseDownTime;
+
         private void dgvFormFillin_MouseDown(object sender, MouseEventArgs e)
         {
+            gridMouseDownTime = Environment.TickCount;
+        }
+
+        private void dgvFormFillin_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.MouseDown -= editingControl_MouseDown;
+            e.Control.MouseDown += editingControl_MouseDown;
+        }
+
+        private void editingControl_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Clicks == 2 || Environment.TickCount - gridMouseDownTime < SystemInformation.DoubleClickTime)
+                dgvFormFillin_CellContentDoubleClick(dgvFormFillin, new DataGridViewCellEventArgs(dgvFormFillin.CurrentCell.ColumnIndex, dgvFormFillin.CurrentCell.RowIndex));
         }
 
         private void dgvFormFillin_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -2970,6 +2999,8 @@ namespace ValdaTor.Panels
                                     // cell; the binding shows it in the grid. The model item takes
                                     // it at the next dataEntryUpdate.
                                     this.formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].userDataEntryGridViewDT.Rows[e.RowIndex][e.ColumnIndex] = this.frmMemo.itemValue;
+                                    // The cell's editor takes it too, or leaving the cell writes the editor's old text back.
+                                    dgvFormFillin.RefreshEdit();
                             }
                         }
 
@@ -2998,6 +3029,7 @@ namespace ValdaTor.Panels
                                 && Convert.ToDecimal(this.frm7015.itemValue) != Convert.ToDecimal(dgvFormFillin.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
                             {
                                 this.formDM.etiFormCat[frmCatSelected - 1].etiForms[frmIdxSelected - 1].userDataEntryGridViewDT.Rows[e.RowIndex][e.ColumnIndex] = this.frm7015.itemValue;
+                                dgvFormFillin.RefreshEdit();
                             }
                         }
 
