@@ -140,16 +140,19 @@ namespace ValdaTor.Tests
             Assert.Equal(200m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6289")));
             Assert.Equal(500m, Convert.ToDecimal(Scalar("select item_value from eti_user_data_entry where dataset_id=1 and item_id=6304")));
 
-            string title = null, caption = null;
+            string title = null, caption = null, header = null;
             act = f =>
             {
                 title = Find<Label>(f, "lblFormTitle").Text;
                 caption = Find<Label>(f, "label1").Text;
+                header = Find<DataGridView>(f, "dgvSupForm").Columns[2].HeaderText;
                 Type(Find<DataGridView>(f, "dgvSupForm"), 0, 2, "70", stay: true);
             };
             Click(g, 36, 1);
             Assert.Equal(main.formDM.etiFormCat[9].etiForms.Single(x => x.formID == 50).formTitle, title);
             Assert.Equal("", caption);   // not form 49's
+            // The column titles stay once the dialog is shown (Mono binds the grid again at that point).
+            Assert.Equal(main.formDM.etiFormCat[9].etiForms.Single(x => x.formID == 50).userDataEntryGridViewDT.Columns[2].Caption, header);
             // On Yes each table's total comes back into its line: 38 for form 49, 37 for form 50.
             Assert.Equal("500.00", Cell(g, 38));
             Assert.Equal("70.00", Cell(g, 37));

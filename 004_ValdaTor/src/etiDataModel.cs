@@ -46,7 +46,7 @@ namespace ValdaTor
             : i == 42 ? new[] { 0, 50, 300, 152, 152, 77, 77, 77, 77, 152 }   // A109010: Panel_A109010_BT 的列宽（各加 Inset 边框 2）
                     : new[] { 0, 50, 300 }.Concat(Enumerable.Repeat(frmLayout[i == 51 ? 50 : i, 4] > 6 ? 100 : 140, 20)).ToArray()).ToArray();
 
-        /// <summary>列标题 [formID-1][列+1]；只有第 50 行（辅助计算表）有内容，其余表的数值列以列号为标题。</summary>
+        /// <summary>列标题 [formID-1][列+1]；只有第 50 行（辅助计算表）有内容，其余表的栏目名称由 buildGridTable 取自数据项。</summary>
         public static string[][] tblColCaption = Enumerable.Range(0, 51).Select(i => i == 50 ? memoCaption : new string[0]).ToArray();
 
         /// <summary>

@@ -47,6 +47,9 @@ namespace ValdaTor.Forms
             var bSumRows_3 = new DataRow[3];
             var salaryRows_3 = new DataRow[2];
             var salaryRows_4 = new DataRow[1];
+            // Mono binds a grid again when its handle is created (at ShowDialog), which drops the
+            // captions and settings made here: the handles come first.
+            IntPtr handle = dgvBookSum.Handle; handle = dgvSalary.Handle; handle = dgvTaxAdjust.Handle;
 
             formID = _frmID;
             // If no form has this ID, FindIndex returns -1 and the next line throws. That line is
@@ -124,6 +127,8 @@ namespace ValdaTor.Forms
                     dgvTaxAdjust.Columns[i].HeaderText = formDM.etiFormCat[9].etiForms[formIdx].userDataEntryGridViewDT.Columns[i].Caption;
                     dgvTaxAdjust.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
+                // Mono starts editing the first cell when a table is bound, before it is read-only.
+                dgvBookSum.EndEdit(); dgvSalary.EndEdit(); dgvTaxAdjust.EndEdit();
             }
             catch (Exception ex)
             {

@@ -42,6 +42,9 @@ namespace ValdaTor.Forms
 
             try
             {
+                // Mono binds a grid again when its handle is created (here at ShowDialog), which drops
+                // the captions, widths and read-only columns set below: the handle comes first.
+                IntPtr handle = dgvSupForm.Handle;
                 dgvSupForm.DataSource = formDM.etiFormCat[9].etiForms[formIdx].userDataEntryGridViewDT;
 
                 if(formID == 49)      // 汇算补缴
@@ -80,6 +83,8 @@ namespace ValdaTor.Forms
 
                     dgvSupForm.Columns[xx].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
+                // Mono starts editing the first cell when the table is bound, before it is read-only.
+                dgvSupForm.EndEdit();
             }
             catch(Exception ex)
             {

@@ -348,6 +348,9 @@ namespace ValdaTor.Panels
                 // offset from the form shown before, also where this one needs no scroll bar.
                 pnlDataGridView.AutoScrollPosition = new Point(0, 0);
                 if (dgvFormFillin.Rows.Count > 0) dgvFormFillin.CurrentCell = dgvFormFillin[0, 0];
+                // Mono starts editing the current cell when the table is bound, before its column is made
+                // read-only; as on .NET, no editor stands open until a cell is entered.
+                dgvFormFillin.EndEdit();
                 
                 dpGridForm_SizeChanged(null, null);
                 

@@ -31,6 +31,9 @@ namespace ValdaTor.Panels
         public FormPreview()
         {
             InitializeComponent();
+            // Mono binds a grid again when its handle is created (at Show), which drops the captions
+            // and settings a load makes: the handle comes first.
+            IntPtr handle = dgvFormFillin.Handle;
             // Banners start with zero height so no space is reserved before a schedule is loaded.
             pnlTopBanner.Height = 0;
             pnlGridViewBanner.Height = 0;
@@ -139,6 +142,8 @@ namespace ValdaTor.Panels
             // rows.
             loadFormItemsDTByFormIndex(catIdx, formIdx);
             loadUserDataByFrmIndex(catIdx, formIdx);
+            // Mono starts editing the first cell when the table is bound, before it is read-only.
+            dgvFormFillin.EndEdit();
 
             // Scrolls back to the top, then runs the size handler by hand. The banner heights
             // changed without the scroll panel itself resizing, so the handler would not otherwise
