@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Xml.Linq;
+using Model;
 
 namespace DAL
 {
@@ -15,17 +17,16 @@ namespace DAL
             try
             {
                 DataTable map = sqlUtil.GetColumn(con, 1, code).Tables[0];
-                SQLiteCommand cmd = new SQLiteCommand("select tax_number nsrsbh,taxpayer_name nsrmc,fiscal_year ssnd from eti_user_dataset where dataset_id=@datasetId", con);
-                cmd.Parameters.Add(new SQLiteParameter("@datasetId", datasetId));
-                DataTable values = new DataTable();
-                new SQLiteDataAdapter(cmd).Fill(values);
+                UserDataset dataset = new UserDatasetDAL().QueryDataset(con).Find(d => d.DatasetId == datasetId);
+                Dictionary<string, string> values = dataset == null ? new Dictionary<string, string>() : new Dictionary<string, string>
+                    { { "nsrsbh", dataset.TaxNumber }, { "nsrmc", dataset.TaxpayerName }, { "ssnd", dataset.FiscalYear.ToString() } };
                 XDocument xDoc = XDocument.Load(xmlPath);
                 XElement head = new ElementsUtil().GetElement(xDoc, code);
                 foreach (string column in map.Rows[0][1].ToString().Split(','))
                 {
                     // 没有录入值的栏目保持模板原值
-                    if (values.Rows.Count > 0 && !values.Rows[0][column].ToString().Trim().Equals(""))
-                        head.Element(column).SetValue(values.Rows[0][column]);
+                    if (values.Count > 0 && !values[column].Trim().Equals(""))
+                        head.Element(column).SetValue(values[column]);
                 }
                 xDoc.Save(xmlPath);
                 return true;
