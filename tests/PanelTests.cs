@@ -59,6 +59,27 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void AFormOpenedAfterAnotherLaysOutItsGridUnderItsOwnBanner()
+        {
+            using (var db = new TestDb())
+            using (Form host = new Form { Width = 1200, Height = 800 })
+            {
+                FormFillinUC uc = new FormFillinUC { Dock = DockStyle.Fill };
+                uc.setDataModel(new etiDataModel(db.Path_, 1));
+                host.Controls.Add(uc);
+                host.Show();
+                uc.iniPanelLayout(7);
+                uc.tvFormCatNodeSelected("A107015");
+                uc.iniPanelLayout(5);
+                uc.tvFormCatNodeSelected("A105080");
+                Control banner = All(uc).OfType<Panel_A105080T>().Single().Parent;
+                DataGridView dgv = All(uc).OfType<DataGridView>().Single(d => d.Name == "dgvFormFillin");
+                Assert.Equal(banner.Bottom, dgv.Top);
+                Assert.Equal(banner.Left, dgv.Left);
+            }
+        }
+
+        [Fact]
         public void PreviewShowsThePanelItemsInThePanelAndTheRestInTheGrid()
         {
             using (var db = new TestDb())

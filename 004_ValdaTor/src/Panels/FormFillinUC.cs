@@ -352,6 +352,9 @@ namespace ValdaTor.Panels
                 // read-only; as on .NET, no editor stands open until a cell is entered.
                 dgvFormFillin.EndEdit();
                 
+                // The grid and its banner are placed by hand, as FormPreview does: the area raises no
+                // SizeChanged when this form's size equals the last one's.
+                pnlDataGridView_SizeChanged(null, null);
                 dpGridForm_SizeChanged(null, null);
                 
                 // This direct call runs the row hiding, the combo-box cell swaps and a full
