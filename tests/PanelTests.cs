@@ -127,13 +127,17 @@ namespace ValdaTor.Tests
             {
                 dlg.setDataModel(new etiDataModel(db.Path_, 1));
                 dlg.setMemoItemID(6, 11, 6384);
+                bool whole = false;
                 // one row more, amounts 10 and 20.5; Yes hands back the total
                 Assert.Equal(DialogResult.Yes, RunDialog(dlg, grid =>
                 {
+                    whole = All(dlg).OfType<Button>().All(b => dlg.ClientRectangle.Contains(b.Bounds));
                     All(dlg).OfType<Button>().Single(b => b.Name == "btnAddMemo").PerformClick();
                     grid.Rows[0].Cells["amount"].Value = "10";
                     grid.Rows[1].Cells["amount"].Value = "20.5";
                 }, DialogResult.Yes));
+                // both buttons stand whole in the dialog
+                Assert.True(whole);
                 Assert.Equal("30.50", dlg.itemValue);
                 Assert.Equal(2L, db.Scalar("select count(*) from eti_user_item_memo where item_id=6384 and dataset_id=1"));
 

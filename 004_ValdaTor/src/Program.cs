@@ -13,6 +13,9 @@ namespace ValdaTor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As on .NET, an exception left unhandled in a window's event is shown, and the program goes on
+            // (Mono would only print it); the dialog's Quit ends the program.
+            Application.ThreadException += (s, e) => { if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit(); };
             Application.Run(new mainForm());
         }
     }

@@ -33,6 +33,9 @@ namespace ValdaTor.Forms
         public Form_Memo()
         {
             InitializeComponent();
+            // Mono scales the designed layout (6 × 12 font units) to its larger default font, which puts
+            // 移除备忘条目 past the width loadItemMemo sets: the layout goes back to its design.
+            Scale(new SizeF(6F / CurrentAutoScaleDimensions.Width, 12F / CurrentAutoScaleDimensions.Height));
         }
 
         #region 参数赋值
