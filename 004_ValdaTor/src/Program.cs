@@ -13,9 +13,9 @@ namespace ValdaTor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // As on .NET, an exception left unhandled in a window's event is shown, and the program goes on
-            // (Mono would only print it); the dialog's Quit ends the program.
-            Application.ThreadException += (s, e) => { if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit(); };
+            // As on .NET, an exception left unhandled in a window's event shows its message, and the program and its
+            // windows go on (Mono alone would print it and drop the windows).
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, e.Exception.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(new mainForm());
         }
     }
