@@ -14,6 +14,8 @@ namespace BLL
     /// </summary>
     public class XmlBLL
     {
+        private bool zipFailed;
+
         /// <summary>
         /// 数据库导出XML接口
         /// </summary>
@@ -291,7 +293,7 @@ namespace BLL
                 // The zip is created only when every form succeeded, and it contains everything in
                 // destPath, including files left from earlier runs.
                 CreateZipFile(destPath, zipPath);
-                message = "导出成功";
+                message = zipFailed ? "导出失败" : "导出成功";
             }
             return message;
         }
@@ -303,6 +305,7 @@ namespace BLL
         /// <param name="destPath">目标文件路径</param>
         public void CreateZipFile(string sourcePath, string destPath) //创建压缩文件
         {
+            zipFailed = false;
             try
             {
                 // Only the top-level files of sourcePath are zipped. Subfolders are ignored, and
@@ -346,7 +349,8 @@ namespace BLL
             catch (Exception
                 ex)
             {
-                // Zip failures are only printed, so SqliteToXml still reports success.
+                // Zip failures are printed and recorded, so SqliteToXml reports failure.
+                zipFailed = true;
                 Console.WriteLine("压缩文件产生异常{0}", ex);
             }
         }
