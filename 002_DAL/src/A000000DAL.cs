@@ -97,15 +97,18 @@ namespace DAL
 
                             break;
                         case 2:
-                            // Each existing gdxx entry is overwritten with the first data row.
+                            // Each existing gdxx entry is overwritten with the data row at its position.
                             // Rows beyond the count of existing entries are appended afterwards.
                             var ele2 = from f in ele1.Elements("gdxx").Select(f => f) select f;
+                            int gdRow = 0;
                             foreach (var se in ele2)
                             {
+                                int r2 = gdRow < dataset.Tables[0].Rows.Count ? gdRow : 0;
+                                gdRow++;
                                 foreach (var col in columns)
                                 {
 
-                                    if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals("0") || (dataset.Tables[0].Rows[0][col].ToString().Equals("")))
+                                    if (dataset.Tables[0].Rows[r2][col].ToString().Equals(" ") || dataset.Tables[0].Rows[r2][col].ToString().Equals("0") || (dataset.Tables[0].Rows[r2][col].ToString().Equals("")))
                                     {
                                         // Values are written to a gdxx child nested inside each
                                         // gdxx found above. The template must have that nesting,
@@ -119,20 +122,20 @@ namespace DAL
                                         // not listed becomes "90".
                                         if (col.Equals("zjlxDm"))
                                         {
-                                            if (dataset.Tables[0].Rows[0][col].ToString().Contains("身份证"))
+                                            if (dataset.Tables[0].Rows[r2][col].ToString().Contains("身份证"))
                                                 se.Element("gdxx").Element(col).SetValue("10");
-                                            else if (dataset.Tables[0].Rows[0][col].ToString().Contains("护照"))
+                                            else if (dataset.Tables[0].Rows[r2][col].ToString().Contains("护照"))
                                                 se.Element("gdxx").Element(col).SetValue("20");
-                                            else if (dataset.Tables[0].Rows[0][col].ToString().Contains("军官证"))
+                                            else if (dataset.Tables[0].Rows[r2][col].ToString().Contains("军官证"))
                                                 se.Element("gdxx").Element(col).SetValue("30");
-                                            else if (dataset.Tables[0].Rows[0][col].ToString().Contains("组织机构代码证"))
+                                            else if (dataset.Tables[0].Rows[r2][col].ToString().Contains("组织机构代码证"))
                                                 se.Element("gdxx").Element(col).SetValue("40");
                                             else
                                                 se.Element("gdxx").Element(col).SetValue("90");
                                         }
                                         else
                                         {
-                                            se.Element("gdxx").Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element("gdxx").Element(col).SetValue(dataset.Tables[0].Rows[r2][col]);
                                         }
                                     }
                                 }
@@ -210,18 +213,21 @@ namespace DAL
                             // Same update-then-append pattern as the shareholder rows, but there
                             // is no code mapping. Values are copied as they are.
                             var ele3 = from f in ele1.Elements("dwtzxx").Select(f => f) select f;
+                            int tzRow = 0;
                             foreach (var se in ele3)
                             {
+                                int r3 = tzRow < dataset.Tables[0].Rows.Count ? tzRow : 0;
+                                tzRow++;
                                 foreach (var col in columns)
                                 {
 
-                                    if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals("0") || (dataset.Tables[0].Rows[0][col].ToString().Equals("")))
+                                    if (dataset.Tables[0].Rows[r3][col].ToString().Equals(" ") || dataset.Tables[0].Rows[r3][col].ToString().Equals("0") || (dataset.Tables[0].Rows[r3][col].ToString().Equals("")))
                                     {
                                         se.Element("dwtzxx").Element(col).SetValue(0);
                                     }
                                     else
                                     {
-                                        se.Element("dwtzxx").Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                        se.Element("dwtzxx").Element(col).SetValue(dataset.Tables[0].Rows[r3][col]);
                                     }
 
                                 }
