@@ -28,10 +28,11 @@ namespace DAL
                     switch (order)
                     {
                         case 1:
-                            // Every existing detail entry is overwritten with the first data row.
-                            // Entries beyond the existing count are then appended from the later
-                            // rows.
+                            // Every existing detail entry is overwritten with the data row at its
+                            // position. Entries beyond the existing count are then appended from
+                            // the later rows.
                             var ele2 = from f in ele1.Elements("FBA105091MXxx").Elements("Hbzcss").Elements("HbzcssMx").Select(f => f) select f;
+                            int row2 = 0;
                             foreach (var se in ele2)
                             {
                                 foreach (var col in columns)
@@ -44,16 +45,17 @@ namespace DAL
                                     {
                                         // Only a single space or an empty string becomes 0. Unlike
                                         // the basic details form, a "0" is copied as it is.
-                                        if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[row2][col].ToString().Equals(" ") || dataset.Tables[0].Rows[row2][col].ToString().Equals(""))
                                         {
                                             se.Element(col).SetValue(0);
                                         }
                                         else
                                         {
-                                            se.Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element(col).SetValue(dataset.Tables[0].Rows[row2][col]);
                                         }
                                     }
                                 }
+                                row2++;
                             }
                             // For example, 3 existing HbzcssMx entries and 3 data rows append
                             // nothing, while 4 data rows append row 3.
@@ -84,6 +86,7 @@ namespace DAL
                         case 2:
                             // Same update-then-append pattern for the Fhbzcss list.
                             var ele3 = from f in ele1.Elements("FBA105091MXxx").Elements("Fhbzcss").Elements("FhbzcssMx").Select(f => f) select f;
+                            int row3 = 0;
                             foreach (var se in ele3)
                             {
                                 foreach (var col in columns)
@@ -91,16 +94,17 @@ namespace DAL
 
                                     if (se.Element(col).Elements().Count() == 0)
                                     {
-                                        if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[row3][col].ToString().Equals(" ") || dataset.Tables[0].Rows[row3][col].ToString().Equals(""))
                                         {
                                             se.Element(col).SetValue(0);
                                         }
                                         else
                                         {
-                                            se.Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element(col).SetValue(dataset.Tables[0].Rows[row3][col]);
                                         }
                                     }
                                 }
+                                row3++;
                             }
                             int count3 = ele3.Count();
                             for (; count3 < dataset.Tables[0].Rows.Count; count3++)
@@ -129,6 +133,7 @@ namespace DAL
                         case 3:
                             // Same update-then-append pattern for the Tzss list.
                             var ele4 = from f in ele1.Elements("FBA105091MXxx").Elements("Tzss").Elements("TzssMx").Select(f => f) select f;
+                            int row4 = 0;
                             foreach (var se in ele4)
                             {
                                 foreach (var col in columns)
@@ -136,16 +141,17 @@ namespace DAL
 
                                     if (se.Element(col).Elements().Count() == 0)
                                     {
-                                        if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[row4][col].ToString().Equals(" ") || dataset.Tables[0].Rows[row4][col].ToString().Equals(""))
                                         {
                                             se.Element(col).SetValue(0);
                                         }
                                         else
                                         {
-                                            se.Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element(col).SetValue(dataset.Tables[0].Rows[row4][col]);
                                         }
                                     }
                                 }
+                                row4++;
                             }
                             int count4 = ele4.Count();
                             for (; count4 < dataset.Tables[0].Rows.Count; count4++)
@@ -173,6 +179,7 @@ namespace DAL
                         case 4:
                             // Same update-then-append pattern for the Qt list.
                             var ele5 = from f in ele1.Elements("FBA105091MXxx").Elements("Qt").Elements("QtMx").Select(f => f) select f;
+                            int row5 = 0;
                             foreach (var se in ele5)
                             {
                                 foreach (var col in columns)
@@ -180,16 +187,17 @@ namespace DAL
 
                                     if (se.Element(col).Elements().Count() == 0)
                                     {
-                                        if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[row5][col].ToString().Equals(" ") || dataset.Tables[0].Rows[row5][col].ToString().Equals(""))
                                         {
                                             se.Element(col).SetValue(0);
                                         }
                                         else
                                         {
-                                            se.Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element(col).SetValue(dataset.Tables[0].Rows[row5][col]);
                                         }
                                     }
                                 }
+                                row5++;
                             }
                             int count5 = ele5.Count();
                             for (; count5 < dataset.Tables[0].Rows.Count; count5++)
