@@ -69,25 +69,31 @@ namespace DAL
                             IEnumerable<XElement> fzjgxx = from f in xi.Elements("fzjgxx") select f;
 
                             //遍历丁类资产元素
+                            int r = 0;
                             foreach (XElement x1 in fzjgxx)
                             {
+                                if (r >= dataset.Tables[0].Rows.Count)
+                                {
+                                    break;
+                                }
                                 //取xml文件字段进行赋值
                                 foreach (string sname in columns)
                                 {
                                     if (x1.Element(sname).Elements().Count() == 0)
                                     {
-                                        if (dataset.Tables[0].Rows[0][sname].ToString().Equals(" ") || dataset.Tables[0].Rows[0][sname].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[r][sname].ToString().Equals(" ") || dataset.Tables[0].Rows[r][sname].ToString().Equals(""))
                                         {
                                             x1.Element(sname).SetValue(0);
                                         }
                                         else
                                         {
-                                            x1.Element(sname).SetValue(dataset.Tables[0].Rows[0][sname]);
+                                            x1.Element(sname).SetValue(dataset.Tables[0].Rows[r][sname]);
                                         }
                                     }
 
 
                                 }
+                                r++;
                             }
 
                             // Counted before appending, so rows with index below the existing
