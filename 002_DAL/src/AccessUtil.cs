@@ -255,6 +255,7 @@ namespace DAL
            if (trans != null)
                myCommand.Transaction = trans;
            myCommand.CommandType = CommandType.Text;
+           myCommand.Parameters.Clear();
            if (cmdParms != null)
            {
                foreach (OleDbParameter parameter in cmdParms)
