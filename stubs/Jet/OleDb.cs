@@ -60,7 +60,7 @@ namespace Jet
         }
     }
 
-    public class OleDbCommand
+    public class OleDbCommand : IDisposable
     {
         public OleDbCommand() { }
         public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
@@ -84,17 +84,19 @@ namespace Jet
         public OleDbDataReader ExecuteReader() { return new OleDbDataReader(OleDbException.Run(() => ToSqlite().ExecuteReader())); }
         public int ExecuteNonQuery() { return OleDbException.Run(() => ToSqlite().ExecuteNonQuery()); }
         public object ExecuteScalar() { return OleDbException.Run(() => ToSqlite().ExecuteScalar()); }
+        public void Dispose() { }
     }
 
-    public class OleDbDataReader
+    public class OleDbDataReader : IDisposable
     {
         private readonly SQLiteDataReader reader;
         internal OleDbDataReader(SQLiteDataReader reader) { this.reader = reader; }
         public bool Read() { return reader.Read(); }
         public object this[string name] { get { return reader[name]; } }
+        public void Dispose() { reader.Dispose(); }
     }
 
-    public class OleDbDataAdapter
+    public class OleDbDataAdapter : IDisposable
     {
         private readonly OleDbCommand command;
         public OleDbDataAdapter(OleDbCommand selectCommand) { command = selectCommand; }
@@ -105,5 +107,7 @@ namespace Jet
         {
             return OleDbException.Run(() => new SQLiteDataAdapter(command.ToSqlite()).Fill(dataSet));
         }
+
+        public void Dispose() { }
     }
 }
