@@ -44,9 +44,8 @@ namespace DAL
         {
 
             conn = myConnection;
-            // The readers below are never closed. Under OLE DB a connection allows one open reader
-            // at a time, so a later query on this connection can fail while an earlier reader is
-            // still open.
+            // Under OLE DB a connection allows one open reader at a time, so a later query on this
+            // connection can fail while an earlier reader is still open.
             conn.Open();
 
         }
@@ -69,7 +68,7 @@ namespace DAL
                     // must match the order of the placeholders in the SQL.
                     myCommand.Parameters.AddWithValue("@kmCode", kmCode);
 
-                    OleDbDataReader dr = myCommand.ExecuteReader();
+                    using (OleDbDataReader dr = myCommand.ExecuteReader())
                     while (dr.Read())
                     {
                         EvalAccessEntry entry = new EvalAccessEntry();
@@ -345,7 +344,7 @@ namespace DAL
                     // The value bound here is the resolved first-level name, not the name that was
                     // passed in.
                     myCommand.Parameters.AddWithValue("@kmname", kmcode);
-                    OleDbDataReader dr = myCommand.ExecuteReader();
+                    using (OleDbDataReader dr = myCommand.ExecuteReader())
                     while (dr.Read())
                     {
                         EvalAccessEntry entry = new EvalAccessEntry();
@@ -409,7 +408,7 @@ namespace DAL
                 OleDbCommand myCommand = new OleDbCommand(accessBzSQL, conn);
                 myCommand.Parameters.AddWithValue("@kmname", bzkmname);
 
-                OleDbDataReader dr = myCommand.ExecuteReader();
+                using (OleDbDataReader dr = myCommand.ExecuteReader())
 
 
                 // For these two names the first matching row wins. For every other name the loop
@@ -452,7 +451,7 @@ namespace DAL
             try
             {
                 OleDbCommand myCommand = new OleDbCommand(sql, conn);
-                OleDbDataReader dr = myCommand.ExecuteReader();
+                using (OleDbDataReader dr = myCommand.ExecuteReader())
                 while (dr.Read())
                 {
                     result += dr["name"].ToString();
