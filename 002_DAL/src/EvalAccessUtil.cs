@@ -201,6 +201,7 @@ namespace DAL
             }
             catch (Exception ex)
             {
+                myCommand.Parameters.Clear();
                 throw new Exception(ex.Message);
             }
         }
@@ -229,6 +230,7 @@ namespace DAL
             }
             catch (Exception ex)
             {
+                myCommand.Parameters.Clear();
                 throw new Exception(ex.Message);
             }
         }
