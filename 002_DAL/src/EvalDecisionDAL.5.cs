@@ -405,9 +405,9 @@ namespace DAL
             }
             #endregion
 
-            // All three tables must have at least one non-zero opening-balance cell. If any one of
-            // them is entirely zero, the rule returns null.
-            if (flag && flag1 && flag2)
+            // The target and first-list tables must have at least one non-zero opening-balance
+            // cell. If either of them is entirely zero, the rule returns null.
+            if (flag && flag1)
             {
                 #region 判断
                 foreach (string month in months)
