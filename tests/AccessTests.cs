@@ -144,6 +144,23 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void ARatioIsJudgedWithoutTheAccountsThatOnlyAddToIt()
+        {
+            using (var db = new TestDb())
+            {
+                // no 其他业务收入 beside 主营业务收入, no provision against 其他应收款
+                var income = new Acct("6001", "主营业务收入", "贷") { D = Months(100) };
+                var advance = new Acct("2203", "预收账款", "贷") { Qc = 50 };
+                var other = new Acct("1221", "其他应收款", "借") { Qc = 2000000 };
+                var bank = new Acct("1002", "银行存款", "借") { Qc = 1000000 };
+                EvalDecisionDAL dal = Eval(Book(db.Dir, income, advance, other, bank));
+
+                Assert.StartsWith("1月、2月", Run(dal, 5).Months);
+                Assert.StartsWith("情况1:1月、2月", Run(dal, 12).Bita);
+            }
+        }
+
+        [Fact]
         public void MissingAccountOrBalanceOnTheWrongSideGivesNoFinding()
         {
             using (var db = new TestDb())

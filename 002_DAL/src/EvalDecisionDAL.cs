@@ -816,10 +816,10 @@ namespace DAL
                 // The default branch handles month "1" and any text that is not "2" to "12", using
                 // column 0, which is month 1.
                 default:
-                    // All three figures must be strictly positive. If either revenue account is
-                    // missing or has no credit that month, the ratio stays 0 and the month is not
-                    // flagged, even when the other account has revenue.
-                    if (div[1, 0] > 0 && targetE1.D1 > 0 && targetE2.D1 > 0)
+                    // The balance and the combined revenue must both be strictly positive. One
+                    // revenue account with credit that month is enough, even when the other is
+                    // missing or has none.
+                    if (div[1, 0] > 0 && targetE1.D1 + targetE2.D1 > 0)
                     {
                         // The divisor is the month's closing advance-receipts balance over both
                         // revenue accounts. For example, a balance of 30 against revenue of 100 +
@@ -829,67 +829,67 @@ namespace DAL
                     }
                     break;
                 case "2":
-                    if (div[1, 1] > 0 && targetE1.D2 > 0 && targetE2.D2 > 0)
+                    if (div[1, 1] > 0 && targetE1.D2 + targetE2.D2 > 0)
                     {
                         math = mathOperate(div[1, 1], targetE1.D2 + targetE2.D2);
                     }
                     break;
                 case "3":
-                    if (div[1, 2] > 0 && targetE1.D3 > 0 && targetE2.D3 > 0)
+                    if (div[1, 2] > 0 && targetE1.D3 + targetE2.D3 > 0)
                     {
                         math = mathOperate(div[1, 2], targetE1.D3 + targetE2.D3);
                     }
                     break;
                 case "4":
-                    if (div[1, 3] > 0 && targetE1.D4 > 0 && targetE2.D4 > 0)
+                    if (div[1, 3] > 0 && targetE1.D4 + targetE2.D4 > 0)
                     {
                         math = mathOperate(div[1, 3], targetE1.D4 + targetE2.D4);
                     }
                     break;
                 case "5":
-                    if (div[1, 4] > 0 && targetE1.D5 > 0 && targetE2.D5 > 0)
+                    if (div[1, 4] > 0 && targetE1.D5 + targetE2.D5 > 0)
                     {
                         math = mathOperate(div[1, 4], targetE1.D5 + targetE2.D5);
                     }
                     break;
                 case "6":
-                    if (div[1, 5] > 0 && targetE1.D6 > 0 && targetE2.D6 > 0)
+                    if (div[1, 5] > 0 && targetE1.D6 + targetE2.D6 > 0)
                     {
                         math = mathOperate(div[1, 5], targetE1.D6 + targetE2.D6);
                     }
                     break;
                 case "7":
-                    if (div[1, 6] > 0 && targetE1.D7 > 0 && targetE2.D7 > 0)
+                    if (div[1, 6] > 0 && targetE1.D7 + targetE2.D7 > 0)
                     {
                         math = mathOperate(div[1, 6], targetE1.D7 + targetE2.D7);
                     }
                     break;
                 case "8":
-                    if (div[1, 7] > 0 && targetE1.D8 > 0 && targetE2.D8 > 0)
+                    if (div[1, 7] > 0 && targetE1.D8 + targetE2.D8 > 0)
                     {
                         math = mathOperate(div[1, 7], targetE1.D8 + targetE2.D8);
                     }
                     break;
                 case "9":
-                    if (div[1, 8] > 0 && targetE1.D9 > 0 && targetE2.D9 > 0)
+                    if (div[1, 8] > 0 && targetE1.D9 + targetE2.D9 > 0)
                     {
                         math = mathOperate(div[1, 8], targetE1.D9 + targetE2.D9);
                     }
                     break;
                 case "10":
-                    if (div[1, 9] > 0 && targetE1.D10 > 0 && targetE2.D10 > 0)
+                    if (div[1, 9] > 0 && targetE1.D10 + targetE2.D10 > 0)
                     {
                         math = mathOperate(div[1, 9], targetE1.D10 + targetE2.D10);
                     }
                     break;
                 case "11":
-                    if (div[1, 10] > 0 && targetE1.D11 > 0 && targetE2.D11 > 0)
+                    if (div[1, 10] > 0 && targetE1.D11 + targetE2.D11 > 0)
                     {
                         math = mathOperate(div[1, 10], targetE1.D11 + targetE2.D11);
                     }
                     break;
                 case "12":
-                    if (div[1, 11] > 0 && targetE1.D12 > 0 && targetE2.D12 > 0)
+                    if (div[1, 11] > 0 && targetE1.D12 + targetE2.D12 > 0)
                     {
                         math = mathOperate(div[1, 11], targetE1.D12 + targetE2.D12);
                     }
