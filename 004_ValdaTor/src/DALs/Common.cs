@@ -349,7 +349,7 @@ namespace ValdaTor.DALs
             dt.Rows.Add(new object[] { "253", "零售业—52", "汽车、摩托车、燃料及零配件专门零售—5260" });
             dt.Rows.Add(new object[] { "254", "零售业—52", "家用电器及电子产品专门零售—5270" });
             dt.Rows.Add(new object[] { "255", "零售业—52", "五金、家具及室内装饰材料专门零售—5280" });
-            dt.Rows.Add(new object[] { "256", "零售业—52", "货摊、无店铺及其他零售业—货摊、无店铺及其他零售业—5290" });
+            dt.Rows.Add(new object[] { "256", "零售业—52", "货摊、无店铺及其他零售业—5290" });
 
             dt.Rows.Add(new object[] { "257", "铁路运输业—53", "铁路旅客运输—5310" });
             dt.Rows.Add(new object[] { "258", "铁路运输业—53", "铁路货物运输—5320" });
