@@ -539,7 +539,7 @@ namespace ValdaTor
                 {
                     // Grid-view coordinates are 1-based, hence the -1. Only cells flagged as
                     // equations are overwritten, so values the user typed are left as they are.
-                    i.valueReal = formList[formID - 1][i.gridViewRow - 1, i.gridViewCol - 1];
+                    i.valueReal = formList[formID == 51 ? formID - 8 : formID - 1][i.gridViewRow - 1, i.gridViewCol - 1];
                 }
             }
 
