@@ -408,6 +408,7 @@ namespace ValdaTor.Forms
             {
                 if (globalFlag.debugFlag) throw;
                 Console.WriteLine("Form_Memo:Form_Memo_FormClosing:" + ex.ToString());
+                DevExpress.XtraEditors.XtraMessageBox.Show("辅助计算表数据保存失败!", "数据保存", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             dgvSupForm.DataSource = null;
