@@ -1050,7 +1050,7 @@ namespace ValdaTor.Panels
                     //黄色,格式化绿色
                     if (dataItemEntry.retrieveType == 2) //retrieveType 数据自动获取 ,现在用了这个参数设置格式
                     {
-                        dgvFormFillin.Rows[dataItemEntry.gridViewRow - 1].Cells[dataItemEntry.gridViewCol - 1].Style.ForeColor = System.Drawing.Color.FromArgb(234, 255, 228);
+                        dgvFormFillin.Rows[dataItemEntry.gridViewRow - 1].Cells[dataItemEntry.gridViewCol - 1].Style.BackColor = System.Drawing.Color.FromArgb(234, 255, 228);
                         dgvFormFillin.Rows[dataItemEntry.gridViewRow - 1].Cells[dataItemEntry.gridViewCol - 1].Style.Font = new Font("SimSun", 9, FontStyle.Bold);
                     }
                     //不可编辑灰色
