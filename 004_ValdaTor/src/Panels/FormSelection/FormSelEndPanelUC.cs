@@ -102,9 +102,10 @@ namespace ValdaTor.Panels.FormSelection
 
             Int32 count = 0;
             Int32 hiddenUnselectedCount = 0;    //用户选择主动不填写的表格
+            newrow2FormIdx.Clear();
 
             //首先把"必填"的表格加入到newFormValidDT中
-            for (int i = 0; i < dgvFormListValid.Rows.Count; i++)
+            for (int i = 0; i < formValidDT.Rows.Count; i++)
             {
                 DataRow row = newFormValidDT.NewRow();
                 if (formDM.etiFormCat[row2FormIdx[i][0]].etiForms[row2FormIdx[i][1]].formSelection == etiDataModel.formSelectionEnum.mustSelect)
@@ -136,7 +137,7 @@ namespace ValdaTor.Panels.FormSelection
             // An optional form whose code is not in userSelectList gets no row here.
             for (int i = 0; i < userSelectList.Length; i++)
             {
-                for (int j = 0; j < dgvFormListValid.Rows.Count; j++)
+                for (int j = 0; j < formValidDT.Rows.Count; j++)
                 {
                     DataRow row = newFormValidDT.NewRow();
                     if (formDM.etiFormCat[row2FormIdx[j][0]].etiForms[row2FormIdx[j][1]].formSelection == etiDataModel.formSelectionEnum.userSelect 
@@ -157,7 +158,7 @@ namespace ValdaTor.Panels.FormSelection
             }
 
             //最后把"必不填"的表格加入到newFormValidDT中
-            for (int i = 0; i < dgvFormListValid.Rows.Count; i++)
+            for (int i = 0; i < formValidDT.Rows.Count; i++)
             {
                 DataRow row = newFormValidDT.NewRow();
                 if (formDM.etiFormCat[row2FormIdx[i][0]].etiForms[row2FormIdx[i][1]].formSelection == etiDataModel.formSelectionEnum.mustNotSelect)
@@ -231,9 +232,10 @@ namespace ValdaTor.Panels.FormSelection
 
             // The worker saves and updates user data only once per control; see
             // backgroundWorker1_DoWork.
+            formDM.saveFormValidDataEntry();
+
             backgroundWorker1.RunWorkerAsync();
 
-            formDM.saveFormValidDataEntry();
             dgvFormListValid.ClearSelection();
 
             if (splashScreenManager.IsSplashFormVisible)
@@ -433,11 +435,11 @@ namespace ValdaTor.Panels.FormSelection
                     {
                         if (Convert.ToBoolean(dgvFormListValid.Rows[i].Cells["formValid"].Value))
                         {
-                            formDM.setValidByFormIndex(row2FormIdx[i][0], row2FormIdx[i][1], etiDataModel.formValidEnum.valid);
+                            formDM.setValidByFormIndex(newrow2FormIdx[i][0], newrow2FormIdx[i][1], etiDataModel.formValidEnum.valid);
                         }
                         else
                         {
-                            formDM.setValidByFormIndex(row2FormIdx[i][0], row2FormIdx[i][1], etiDataModel.formValidEnum.notValid);
+                            formDM.setValidByFormIndex(newrow2FormIdx[i][0], newrow2FormIdx[i][1], etiDataModel.formValidEnum.notValid);
                         }
                     }
                     formDM.saveFormValidDataEntry();
