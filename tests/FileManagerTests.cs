@@ -18,7 +18,8 @@ namespace ValdaTor.Tests
     public class FileManagerTests : IDisposable
     {
         readonly TestDb db = new TestDb();
-        readonly string sources, upload, pick;
+        readonly string sources, upload;
+        string pick;
         readonly string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         readonly Timer answer = new Timer { Interval = 50 };
 
@@ -89,6 +90,10 @@ namespace ValdaTor.Tests
             Assert.Equal(new object[] { "利润表", "审计报告.pdf", "1" }, new[] { r["subcat_code"], r["file_name"], r["file_size"] });
             Assert.True(File.Exists(upload + "SDS01/审计报告.pdf"));
             Assert.Equal(2, Rows(Open("SDS01")).Rows.Count);
+            // the stored copy itself picked again keeps its content
+            pick = upload + "SDS01/审计报告.pdf";
+            Press(f, 1, 0);
+            Assert.Equal(1536, new FileInfo(pick).Length);
         }
 
         [Fact]

@@ -76,15 +76,9 @@ namespace ValdaTor.Panels
                 FileInfo saveSource = new FileInfo(file);
                 try
                 {
-                    // Creating the target and then deleting it leaves no file at that path. CopyTo
-                    // without an overwrite flag throws if the target exists, so this pair lets a
-                    // re-upload replace the previous copy.
-                    using (saveSource.Create())
-                    { }//关闭文件流
-
-                    saveSource.Delete();//废弃之前的版本
-
-                    source.CopyTo(file);//复制文件 
+                    // The whole source is read before the target is written, so a re-upload
+                    // replaces the previous copy, and the stored copy picked again keeps its content.
+                    File.WriteAllBytes(file, File.ReadAllBytes(source.FullName));//复制文件,覆盖之前的版本
                     //保存文件信息
                     UserFile data = new UserFile();
                     data.FileDesc = ope.SafeFileName;
@@ -209,13 +203,9 @@ namespace ValdaTor.Panels
                     FileInfo saveSource = new FileInfo(file);
                     try
                     {
-                        using (saveSource.Create())
-                        { }//关闭文件流
-                        // Clears any earlier file with this name so the CopyTo below does not
-                        // throw.
-                        saveSource.Delete();//废弃之前的版本
-
-                        source.CopyTo(file);//复制文件 
+                        // Overwrites any earlier file with this name; the source is read whole
+                        // first, so picking the stored copy itself keeps its content.
+                        File.WriteAllBytes(file, File.ReadAllBytes(source.FullName));//复制文件,覆盖之前的版本
                         //保存文件信息
                         UserFile data = new UserFile();
                         data.FileDesc = ope.SafeFileName;
