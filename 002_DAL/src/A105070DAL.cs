@@ -26,9 +26,10 @@ namespace DAL
                     switch (order)
                     {
                         case 1:
-                            // Existing detail entries all get the first data row. Later rows are
-                            // appended under the first FBA105070MX element.
+                            // Existing detail entries each get the data row at their position. Later
+                            // rows are appended under the first FBA105070MX element.
                             var ele2 = from f in ele1.Elements("FBA105070MX").Elements("FBA105070MXxx").Select(f => f) select f;
+                            int row2 = 0;
                             foreach (var se in ele2)
                             {
                                 foreach (var col in columns)
@@ -38,16 +39,17 @@ namespace DAL
                                     // are replaced.
                                     if (se.Element(col).Elements().Count() == 0)
                                     {
-                                        if (dataset.Tables[0].Rows[0][col].ToString().Equals(" ") || dataset.Tables[0].Rows[0][col].ToString().Equals(""))
+                                        if (dataset.Tables[0].Rows[row2][col].ToString().Equals(" ") || dataset.Tables[0].Rows[row2][col].ToString().Equals(""))
                                         {
                                             se.Element(col).SetValue(0);
                                         }
                                         else
                                         {
-                                            se.Element(col).SetValue(dataset.Tables[0].Rows[0][col]);
+                                            se.Element(col).SetValue(dataset.Tables[0].Rows[row2][col]);
                                         }
                                     }
                                 }
+                                row2++;
                             }
                             // For example, 1 existing entry and 4 data rows appends rows 1, 2 and
                             // 3.
