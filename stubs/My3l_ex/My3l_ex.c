@@ -1,5 +1,5 @@
 /* Stand-in for the USB licence key driver My3l_ex.dll: exports the functions that syunwdr
- * (004_ValdaTor/src/syunwdr.cs) imports, and every one answers "no key found", so the licence
+ * (ValdaTor/src/syunwdr.cs) imports, and every one answers "no key found", so the licence
  * check stays refused. Built with gcc into libMy3l_ex.so by ValdaTor.csproj; Mono finds it
  * through the <dllmap> in the program's App.config. */
 #define NO_KEY -1
