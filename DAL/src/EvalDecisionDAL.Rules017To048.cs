@@ -234,8 +234,8 @@ namespace DAL
             List<string> hits = new List<string>();
             for (int i = 1; i <= 12; i++)
             {
-                double[] r0 = elastic(dm(inc), jm(cost), i, false);
-                double[] r1 = elastic(dm(inc), jm(cost), i, true);
+                double[] r0 = elastic(monthlyCredits(inc), monthlyDebits(cost), i, false);
+                double[] r1 = elastic(monthlyCredits(inc), monthlyDebits(cost), i, true);
                 data46[0, i] = cell(r0);
                 data46[1, i] = cell(r1);
                 hits.Add(elasticCase(i, r0));
@@ -257,7 +257,7 @@ namespace DAL
             List<string> hits = new List<string>();
             for (int i = 1; i <= 12; i++)
             {
-                double[] r = elastic(dm(inc), jm(tax), i, false);
+                double[] r = elastic(monthlyCredits(inc), monthlyDebits(tax), i, false);
                 data47[0, i] = cell(r, 0);
                 data47[1, i] = cell(r, 1);
                 data47[2, i] = cell(r);
@@ -277,7 +277,7 @@ namespace DAL
             List<string> hits = new List<string>();
             for (int i = 1; i <= 12; i++)
             {
-                double[] r = elastic(dm(inc), jm(tax), i, false);
+                double[] r = elastic(monthlyCredits(inc), monthlyDebits(tax), i, false);
                 data48[0, i] = cell(r);
                 hits.Add(elasticCase(i, r));
             }
@@ -352,12 +352,12 @@ namespace DAL
             return r;
         }
 
-        private static double[] dm(EvalAccessEntry e)
+        private static double[] monthlyCredits(EvalAccessEntry e)
         {
             return new double[] { e.D1, e.D2, e.D3, e.D4, e.D5, e.D6, e.D7, e.D8, e.D9, e.D10, e.D11, e.D12 };
         }
 
-        private static double[] jm(EvalAccessEntry e)
+        private static double[] monthlyDebits(EvalAccessEntry e)
         {
             return new double[] { e.J1, e.J2, e.J3, e.J4, e.J5, e.J6, e.J7, e.J8, e.J9, e.J10, e.J11, e.J12 };
         }
