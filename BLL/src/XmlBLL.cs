@@ -14,8 +14,6 @@ namespace BLL
     /// </summary>
     public class XmlBLL
     {
-        private bool zipFailed;
-
         /// <summary>
         /// 数据库导出XML接口
         /// </summary>
@@ -292,8 +290,7 @@ namespace BLL
             {
                 // The zip is created only when every form succeeded, and it contains everything in
                 // destPath, including files left from earlier runs.
-                CreateZipFile(destPath, zipPath);
-                message = zipFailed ? "导出失败" : "导出成功";
+                message = CreateZipFile(destPath, zipPath) ? "导出成功" : "导出失败";
             }
             return message;
         }
@@ -303,9 +300,9 @@ namespace BLL
         /// </summary>
         /// <param name="sourcePath">原文件路径</param>
         /// <param name="destPath">目标文件路径</param>
-        public void CreateZipFile(string sourcePath, string destPath) //创建压缩文件
+        /// <returns>false when the zip could not be written</returns>
+        public bool CreateZipFile(string sourcePath, string destPath) //创建压缩文件
         {
-            zipFailed = false;
             try
             {
                 // Only the top-level files of sourcePath are zipped. Subfolders are ignored, and
@@ -345,13 +342,14 @@ namespace BLL
                     s.Finish();
                     s.Close();
                 }
+                return true;
             }
             catch (Exception
                 ex)
             {
-                // Zip failures are printed and recorded, so SqliteToXml reports failure.
-                zipFailed = true;
+                // Zip failures are printed and returned, so SqliteToXml reports failure.
                 Console.WriteLine("压缩文件产生异常{0}", ex);
+                return false;
             }
         }
 
