@@ -201,7 +201,6 @@ namespace DAL
             }
             catch (Exception ex)
             {
-                myCommand.Parameters.Clear();
                 throw new Exception(ex.Message);
             }
         }
@@ -230,7 +229,6 @@ namespace DAL
             }
             catch (Exception ex)
             {
-                myCommand.Parameters.Clear();
                 throw new Exception(ex.Message);
             }
         }
@@ -256,6 +254,7 @@ namespace DAL
                 myCommand.Transaction = trans;
 
             myCommand.CommandType = CommandType.Text;
+            myCommand.Parameters.Clear();
 
             if (cmdParms != null)
             {
