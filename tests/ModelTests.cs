@@ -98,6 +98,15 @@ namespace ValdaTor.Tests
         }
 
         [Fact]
+        public void A105000Line11IncreaseEntersItsTotalAndTheMainForm()
+        {
+            cell(11, 10, 0).valueReal = 100m;   // 其他: 账载金额
+            cell(11, 10, 1).valueReal = 300m;   // 税收金额
+            calculate(4);
+            Assert.Equal(200m, cell(4, 14, 0).valueReal);
+        }
+
+        [Fact]
         public void A107040TotalLeavesOutItsSubLineAndFeedsTheMainForm()
         {
             dm.setItemValueByItemID(100m, 5956);

@@ -201,6 +201,11 @@ namespace ValdaTor
             else
                 formList[10][10, 3] = 0.00M;
 
+            if (formList[10][10, 0] - formList[10][10, 1] < 0)
+                formList[10][10, 2] = formList[10][10, 1] - formList[10][10, 0];
+            else
+                formList[10][10, 2] = 0.00M;
+
             // Only one of rows 7 and 8 enters the column-2 total, chosen by comparing their
             // column-2 values; row 4 never enters it.
             if (formList[10][7, 2] < formList[10][8, 2])
@@ -221,11 +226,6 @@ namespace ValdaTor
                 formList[10][9, 3] = formList[10][9, 1] - formList[10][9, 0];
             else
                 formList[10][9, 3] = 0.00M;
-
-            if (formList[10][10, 0] - formList[10][10, 1] < 0)
-                formList[10][10, 2] = formList[10][10, 1] - formList[10][10, 0];
-            else
-                formList[10][10, 2] = 0.00M;
 
 
             // The same either-or choice between rows 7 and 8 applies to column 3, compared on
