@@ -233,7 +233,8 @@ namespace ValdaTor.Tests
             p.setDataModel(main.formDM);
             var g = Find<DataGridView>(p, "dgvFormFillin");
             var top = Find<Panel>(p, "pnlTopBanner");
-            foreach (string code in new[] { "A107041", "A105050", "A100000", "A107041" })
+            var bottom = Find<Panel>(p, "pnlBottomBanner");
+            foreach (string code in new[] { "A107041", "A105050", "A100000", "A107050", "A107015", "A107041" })
             {
                 p.loadFormSelected(code);
                 p.Show();
@@ -243,6 +244,7 @@ namespace ValdaTor.Tests
                 if (code == "A107041") Assert.IsType<Panel_A107041T>(top.Controls.Cast<Control>().Single());
                 if (code == "A105050") Assert.IsType<DataGridViewComboBoxCell>(g[3, 4]);
                 if (code == "A100000") Assert.False(g.Rows[38].Visible);
+                if (code == "A107015") { Assert.Empty(bottom.Controls); Assert.Equal(0, bottom.Height); }
                 Find<Button>(p, "btnOK").PerformClick();
                 Assert.False(p.Visible);
             }

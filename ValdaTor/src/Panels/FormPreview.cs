@@ -290,6 +290,10 @@ namespace ValdaTor.Panels
                 this.pnlGridViewBanner.Controls.Add(panel_A107015T);
                 this.pnlGridViewBanner.Height = panel_A107015T.Height + 4;
                 this.pnlGridViewBanner.Width = panel_A107015T.Width + 2;
+
+                foreach (Control c in this.pnlBottomBanner.Controls)
+                    this.pnlBottomBanner.Controls.Remove(c);
+                pnlBottomBanner.Height = 0;
                 //给DatatGridView赋值
                 try
                 {
