@@ -51,8 +51,12 @@ namespace ValdaTor.Tests
                 bll.InsertCellValue(exl2, 5, 4, "A100000", "300");
                 // the report goes to D:\temp\Error.txt, under Mono the folder "D:/temp" in the current folder
                 string report = Path.Combine(Directory.CreateDirectory(Path.Combine("D:", "temp")).FullName, "Error.txt");
+                db.Exec("insert into eti_form_item(item_id,form_id,value_flag,value_form_row,value_form_col) values(4,4,1,300,4)");   // a row neither workbook has
                 Assert.Equal("检查完毕!", bll.ExcelCheck(exl, exl2, db.Path_));
                 string[] lines = File.ReadAllLines(report);
+                TextWriter console = Console.Out;
+                Assert.Equal("ERROR", bll.ExcelCheck(exl + ".none", exl2, db.Path_));
+                Assert.Same(console, Console.Out);
                 Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(report)), true);
                 Assert.Equal("A100000----行号：5;列号：4；表格1中的内容：100；表格2中的内容：300", Assert.Single(lines, l => l.Contains("----行号")));
                 Console.WriteLine("the console is the program's own again");

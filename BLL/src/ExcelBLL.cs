@@ -290,7 +290,7 @@ namespace BLL
         /// <returns>string</returns>
         public string ExcelCheck(string exlPath1, string exlpath2, string sqlitePath)
         {
-            // Console output is redirected to this file; it is restored only on the success path.
+            // Console output is redirected to this file until the check returns.
             StreamWriter sw = new StreamWriter("D:\\temp\\Error.txt", false);
             TextWriter console = Console.Out;
             Console.SetOut(sw);
@@ -298,9 +298,6 @@ namespace BLL
             //两个Excel文件
             ExcelDAL excel = new ExcelDAL();
             IWorkbook workBook1 = excel.LoadExcel(exlPath1);
-            // The sheet list is taken from workBook1 before the null check, so GetAllSheetNames
-            // receives a null workbook when the first file fails to load.
-            List<string> allSheetNames = excel.GetAllSheetNames(workBook1);
             IWorkbook workBook2 = excel.LoadExcel(exlpath2);
             //数据库中读取文件
             SqliteConnection sqlite = new SqliteConnection();
@@ -308,6 +305,7 @@ namespace BLL
             FormItemDAL formItem = new FormItemDAL();
             if (workBook1 != null && workBook2 != null && connection != null)
             {
+                List<string> allSheetNames = excel.GetAllSheetNames(workBook1);
                 foreach (var sheetName in allSheetNames)
                 {
                     // Item positions are 1-based in the database, so each is reduced by one to
@@ -322,9 +320,9 @@ namespace BLL
                         foreach (var item in allItem)
                         {
                             string value1 = "0";
-                            // A missing cell, "0", a single space or empty text all compare as
-                            // "0", so blank and zero cells count as equal.
-                            if (sheetFrom.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1) != null
+                            // A missing row or cell, "0", a single space or empty text all compare
+                            // as "0", so blank and zero cells count as equal.
+                            if (sheetFrom.GetRow(item.ValueFormRow - 1)?.GetCell(item.ValueFormCol - 1) != null
                                 && !sheetFrom.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals("0")
                                 && !sheetFrom.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals(" ")
                                 && !sheetFrom.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals(""))
@@ -360,7 +358,7 @@ namespace BLL
                                 }
 
                             string value2 = "0";
-                            if (sheetTo.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1) != null
+                            if (sheetTo.GetRow(item.ValueFormRow - 1)?.GetCell(item.ValueFormCol - 1) != null
                                 && !sheetTo.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals("0")
                                 && !sheetTo.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals(" ")
                                 && !sheetTo.GetRow(item.ValueFormRow - 1).GetCell(item.ValueFormCol - 1).ToString().Equals(""))
@@ -403,15 +401,17 @@ namespace BLL
                         
                     }
                 }
-                // The writer is flushed and closed only on the success path; on "ERROR" it stays
-                // open as the console output.
                 sw.Flush();
                 Console.SetOut(console);
                 sw.Close();
                 return "检查完毕!";
             }
             else
+            {
+                Console.SetOut(console);
+                sw.Close();
                 return "ERROR";
+            }
         }
         /// <summary>
         /// 把源文件拷贝到目标文件路径，并且创建导出XML路径
