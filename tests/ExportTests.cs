@@ -97,7 +97,8 @@ namespace ValdaTor.Tests
             {
                 db.Exec("insert into eti_data_assist(dataset_id,no,project,accrual) values(1,'1','张三',1200.5),(1,'2','李四',300)");
                 string exl = Path.Combine(db.Dir, "part.xls");
-                new ExcelBLL().SqlitePartToExcel(Path.Combine(Sources, "Excel样表.xls"), exl, db.Path_, 1);
+                Assert.False(new ExcelBLL().SqlitePartToExcel(Path.Combine(Sources, "none.xls"), exl, db.Path_, 1));
+                Assert.True(new ExcelBLL().SqlitePartToExcel(Path.Combine(Sources, "Excel样表.xls"), exl, db.Path_, 1));
                 var sheet = new ExcelDAL().LoadExcel(exl).GetSheetAt(31);
                 Assert.Equal("张三", sheet.GetRow(30).GetCell(1).StringCellValue);
                 Assert.Equal(1200.5, sheet.GetRow(30).GetCell(3).NumericCellValue);

@@ -156,16 +156,18 @@ namespace BLL
         /// <param name="exlPath">导出文件路径</param>
         /// <param name="sqlitePath">sqlite数据库文件路径</param>
         /// <param name="datasetId">数据集id，备用</param>
-        public void SqlitePartToExcel(string sourceFilePath, string exlPath, string sqlitePath, int datasetId)
+        /// <returns>true once the workbook is saved to exlPath</returns>
+        public bool SqlitePartToExcel(string sourceFilePath, string exlPath, string sqlitePath, int datasetId)
         {
             SqliteConnection sqlite = new SqliteConnection();
             System.Data.SQLite.SQLiteConnection connection = sqlite.GetConnection(sqlitePath);
-            // Interop objects are held outside the try so they can be released after Quit; all
-            // exceptions are swallowed, so a failure leaves nothing saved and no signal to the
-            // caller.
+            // Interop objects are held outside the try so they can be released after Quit; an
+            // exception quits the application, and false tells the caller nothing was saved.
             Microsoft.Office.Interop.Excel.Application application = null;
             Microsoft.Office.Interop.Excel.Workbook workbook;
             Microsoft.Office.Interop.Excel.Worksheet worksheet = null;
+            bool saved = false;
+            int[] running = Process.GetProcessesByName("Excel").Select(p => p.Id).ToArray();
             try
             {
                 application = new Microsoft.Office.Interop.Excel.Application();
@@ -206,6 +208,7 @@ namespace BLL
                 // leaves the source file unchanged.
                 workbook.Saved = true;
                 workbook.SaveCopyAs(ExcelPath);
+                saved = true;
 
                 application.Quit();//退出应用程序  
                 //释放资源  
@@ -216,9 +219,9 @@ namespace BLL
                 workbook = null;
                 application = null;
 
-                // Every process named "Excel" on the machine is asked to close, and it is killed
-                // if it refuses. This includes instances the user opened.
-                foreach (Process process in Process.GetProcessesByName("Excel"))
+                // Each process named "Excel" that this export started is asked to close, and it is
+                // killed if it refuses. Instances running before it, such as the user's, are left.
+                foreach (Process process in Process.GetProcessesByName("Excel").Where(p => !running.Contains(p.Id)))
                 {
                     if (!process.CloseMainWindow())
                     {
@@ -228,7 +231,10 @@ namespace BLL
             }
             catch (Exception)
             {
+                if (application != null)
+                    application.Quit();
             }
+            return saved;
         }
         public DataTable QueryHasFinish2(System.Data.SQLite.SQLiteConnection con, int datasetId)
         {
