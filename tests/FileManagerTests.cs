@@ -44,8 +44,13 @@ namespace ValdaTor.Tests
                 {
                     var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (name == null) { f.DialogResult = DialogResult.Yes; continue; }
+                    // As a user does: to the file's folder first, since Mono's dialog opens in the folder
+                    // of its last use and refuses every file while that folder is gone.
+                    Button open = All(f).OfType<Button>().First(b => b.Text == "Open");
+                    name.Text = Path.GetDirectoryName(pick);
+                    open.PerformClick();
                     name.Text = pick;
-                    All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    open.PerformClick();
                 }
             };
             answer.Start();
